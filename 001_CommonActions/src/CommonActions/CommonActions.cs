@@ -7,6 +7,9 @@ namespace CommonActions
 {
     public class CommonActions
     {
+        // Kielikoodit, samat kuin rekisterin DEFAULT_LANG
+        public enum enuLang { FIN = 1000, ENG = 3000 }
+
         public CommonActions()
         {
 

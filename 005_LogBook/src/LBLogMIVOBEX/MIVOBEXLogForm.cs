@@ -2,13 +2,8 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
-using RWHelpTextForm1;
 using System.Threading.Tasks;
 using System.IO;
-using common;
-using work_related;
-using options;
-using RWColorPicker;
 
 namespace LogBook
 {
@@ -305,7 +300,7 @@ namespace LogBook
 			int intPWsInd = 0;
 			try{
 				intPWsInd = int.Parse(lbWorksiteInd_W.Text.ToString());
-				Form f = new MoreDetails2(intPWsInd, this);
+				Form f = new MoreDetails(intPWsInd, this);
 				f.ShowDialog();
 
 			}

@@ -45,12 +45,12 @@ namespace LogBook
 
         public int intFileVersion;
 
-        private BasicHeadersForPrint1 basicHeaders1 = null;
-        private BasicHeadersForPrint2 basicHeaders2 = null;
-        private BasicHeadersForPrint3 basicHeaders3 = null;
-        private BasicHeadersForPrint4 basicHeaders4 = null;
+        private BasicHeadersForPrint1 basicHeaders1;
+        private BasicHeadersForPrint2 basicHeaders2;
+        private BasicHeadersForPrint3 basicHeaders3;
+        private BasicHeadersForPrint4 basicHeaders4;
 
-        public finalBlowRules FinalBlowRules = null;
+        public finalBlowRules FinalBlowRules;
 
         //variables
         private int pageNo = 0;

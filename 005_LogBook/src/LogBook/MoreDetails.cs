@@ -36,6 +36,7 @@ namespace LogBook
 		private System.Data.DataRow[] dataRow = new System.Data.DataRow[0];
 		
 		private MainForm HandleToForm1;
+		private MainForm2 HandleToForm2;
 		#endregion
 		#region From variables
 		private System.Windows.Forms.Button btnMoreDetailSave;
@@ -62,6 +63,13 @@ namespace LogBook
 		 	sqlWS_IND = wsind;
 		 	HandleToForm1 = frm1Handle;	
 		 	loadDataToForm();
+		}
+		public MoreDetails(int wsind) : this(wsind, (MainForm)null)
+		{
+		}
+		public MoreDetails(int wsind, MainForm2 frm2Handle) : this(wsind, (MainForm)null)
+		{
+			HandleToForm2 = frm2Handle;
 		}
 		/// <summary>
 		/// load data to form values from db 
@@ -206,7 +214,12 @@ namespace LogBook
 				SQLiteDB sqlregs = new SQLiteDB(MoreDetailsReg.Vdatabase_path + "LogBookDB.db3");
 				sqlregs.SqliteExecuteNonQuery(strRegQueryLogPath);				
 				
+				if(HandleToForm1 != null)
 				HandleToForm1.loadWorksiteDataTab2(sqlWS_IND);				
+				if(HandleToForm2 != null) {
+					HandleToForm2.loadWorksiteDataTab2(sqlWS_IND);
+					HandleToForm2.fillFinalView(sqlWS_IND);
+				}
 				Close();
 			} catch (Exception err_db_save) {
 				throw new Exception(err_db_save.Message);

@@ -191,65 +191,65 @@ namespace LogBook
         #region Drawing Tools
 
         private static PdfSharp.Drawing.XPdfFontOptions options = new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode, PdfSharp.Pdf.PdfFontEmbedding.Default);
-        public PdfSharp.Drawing.XPen penLines = new PdfSharp.Drawing.XPen(System.Drawing.Color.LightGray, 1);
+        public PdfSharp.Drawing.XPen penLines = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.LightGray, 1);
 
-        public PdfSharp.Drawing.XPen penTextBlack1 = new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 1);
-        public PdfSharp.Drawing.XPen penTextBalck2 = new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 2);
+        public PdfSharp.Drawing.XPen penTextBlack1 = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1);
+        public PdfSharp.Drawing.XPen penTextBalck2 = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 2);
 
-        public PdfSharp.Drawing.XPen penGreySG = new PdfSharp.Drawing.XPen(System.Drawing.Color.FromArgb(208, 211, 212), 12);//d0d3d4
-        public PdfSharp.Drawing.XPen penGreyVibraOnOff = new PdfSharp.Drawing.XPen(System.Drawing.Color.FromArgb(117, 117, 117), 12);//757575
+        public PdfSharp.Drawing.XPen penGreySG = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColor.FromArgb(208, 211, 212), 12);//d0d3d4
+        public PdfSharp.Drawing.XPen penGreyVibraOnOff = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColor.FromArgb(117, 117, 117), 12);//757575
 
-        public PdfSharp.Drawing.XPen penGreyVibraOnOffDH = new PdfSharp.Drawing.XPen(System.Drawing.Color.FromArgb(0, 0, 255), 12);//0000FF
-        public PdfSharp.Drawing.XPen penBlueDH = new PdfSharp.Drawing.XPen(System.Drawing.Color.FromArgb(0, 181, 226), 12);//00b5e2
-
-
-        public PdfSharp.Drawing.XBrush brushSG = new PdfSharp.Drawing.XSolidBrush(System.Drawing.Color.FromArgb(208, 211, 212));
-        public PdfSharp.Drawing.XBrush brushDH = new PdfSharp.Drawing.XSolidBrush(System.Drawing.Color.FromArgb(0, 181, 226));
+        public PdfSharp.Drawing.XPen penGreyVibraOnOffDH = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColor.FromArgb(0, 0, 255), 12);//0000FF
+        public PdfSharp.Drawing.XPen penBlueDH = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColor.FromArgb(0, 181, 226), 12);//00b5e2
 
 
-        public PdfSharp.Drawing.XPen penBlack_OGL = new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 12);
-        public PdfSharp.Drawing.XPen penBlack_OGL_R = new PdfSharp.Drawing.XPen(System.Drawing.Color.Red, 12);
-        public PdfSharp.Drawing.XPen penBlack_OGL_DR = new PdfSharp.Drawing.XPen(System.Drawing.Color.DarkRed, 12);
-        public PdfSharp.Drawing.XPen penBlack_OGL_G = new PdfSharp.Drawing.XPen(System.Drawing.Color.Green, 12);
+        public PdfSharp.Drawing.XBrush brushSG = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(208, 211, 212));
+        public PdfSharp.Drawing.XBrush brushDH = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(0, 181, 226));
 
 
-        public PdfSharp.Drawing.XPen penGrey1px = new PdfSharp.Drawing.XPen(System.Drawing.Color.LightGray, 1);
+        public PdfSharp.Drawing.XPen penBlack_OGL = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 12);
+        public PdfSharp.Drawing.XPen penBlack_OGL_R = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Red, 12);
+        public PdfSharp.Drawing.XPen penBlack_OGL_DR = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.DarkRed, 12);
+        public PdfSharp.Drawing.XPen penBlack_OGL_G = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Green, 12);
 
-        private PdfSharp.Drawing.XFont font_Calibri_6R = new PdfSharp.Drawing.XFont("Calibri", 6, PdfSharp.Drawing.XFontStyle.Regular, options);
-        private PdfSharp.Drawing.XFont font_Calibri_6B = new PdfSharp.Drawing.XFont("Calibri", 6, PdfSharp.Drawing.XFontStyle.Bold, options);
-        private PdfSharp.Drawing.XFont font_Calibri_6I = new PdfSharp.Drawing.XFont("Calibri", 6, PdfSharp.Drawing.XFontStyle.Italic, options);
 
-        private PdfSharp.Drawing.XFont font_Calibri_7R = new PdfSharp.Drawing.XFont("Calibri", 7, PdfSharp.Drawing.XFontStyle.Regular, options);
-        private PdfSharp.Drawing.XFont font_Calibri_7B = new PdfSharp.Drawing.XFont("Calibri", 7, PdfSharp.Drawing.XFontStyle.Bold, options);
-        private PdfSharp.Drawing.XFont font_Calibri_7I = new PdfSharp.Drawing.XFont("Calibri", 7, PdfSharp.Drawing.XFontStyle.Italic, options);
+        public PdfSharp.Drawing.XPen penGrey1px = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.LightGray, 1);
 
-        private PdfSharp.Drawing.XFont font_Calibri_8R = new PdfSharp.Drawing.XFont("Calibri", 8, PdfSharp.Drawing.XFontStyle.Regular, options);
-        private PdfSharp.Drawing.XFont font_Calibri_8B = new PdfSharp.Drawing.XFont("Calibri", 8, PdfSharp.Drawing.XFontStyle.Bold, options);
-        private PdfSharp.Drawing.XFont font_Calibri_8I = new PdfSharp.Drawing.XFont("Calibri", 8, PdfSharp.Drawing.XFontStyle.Italic, options);
+        private PdfSharp.Drawing.XFont font_Calibri_6R = new PdfSharp.Drawing.XFont("Calibri", 6, PdfSharp.Drawing.XFontStyleEx.Regular, options);
+        private PdfSharp.Drawing.XFont font_Calibri_6B = new PdfSharp.Drawing.XFont("Calibri", 6, PdfSharp.Drawing.XFontStyleEx.Bold, options);
+        private PdfSharp.Drawing.XFont font_Calibri_6I = new PdfSharp.Drawing.XFont("Calibri", 6, PdfSharp.Drawing.XFontStyleEx.Italic, options);
 
-        private PdfSharp.Drawing.XFont font_Calibri_9R = new PdfSharp.Drawing.XFont("Calibri", 9, PdfSharp.Drawing.XFontStyle.Regular, options);
-        private PdfSharp.Drawing.XFont font_Calibri_9B = new PdfSharp.Drawing.XFont("Calibri", 9, PdfSharp.Drawing.XFontStyle.Bold, options);
-        private PdfSharp.Drawing.XFont font_Calibri_9I = new PdfSharp.Drawing.XFont("Calibri", 9, PdfSharp.Drawing.XFontStyle.Italic, options);
+        private PdfSharp.Drawing.XFont font_Calibri_7R = new PdfSharp.Drawing.XFont("Calibri", 7, PdfSharp.Drawing.XFontStyleEx.Regular, options);
+        private PdfSharp.Drawing.XFont font_Calibri_7B = new PdfSharp.Drawing.XFont("Calibri", 7, PdfSharp.Drawing.XFontStyleEx.Bold, options);
+        private PdfSharp.Drawing.XFont font_Calibri_7I = new PdfSharp.Drawing.XFont("Calibri", 7, PdfSharp.Drawing.XFontStyleEx.Italic, options);
 
-        private PdfSharp.Drawing.XFont font_Calibri_10R = new PdfSharp.Drawing.XFont("Calibri", 10, PdfSharp.Drawing.XFontStyle.Regular, options);
-        private PdfSharp.Drawing.XFont font_Calibri_10B = new PdfSharp.Drawing.XFont("Calibri", 10, PdfSharp.Drawing.XFontStyle.Bold, options);
-        private PdfSharp.Drawing.XFont font_Calibri_10I = new PdfSharp.Drawing.XFont("Calibri", 10, PdfSharp.Drawing.XFontStyle.Italic, options);
+        private PdfSharp.Drawing.XFont font_Calibri_8R = new PdfSharp.Drawing.XFont("Calibri", 8, PdfSharp.Drawing.XFontStyleEx.Regular, options);
+        private PdfSharp.Drawing.XFont font_Calibri_8B = new PdfSharp.Drawing.XFont("Calibri", 8, PdfSharp.Drawing.XFontStyleEx.Bold, options);
+        private PdfSharp.Drawing.XFont font_Calibri_8I = new PdfSharp.Drawing.XFont("Calibri", 8, PdfSharp.Drawing.XFontStyleEx.Italic, options);
 
-        private PdfSharp.Drawing.XFont font_Calibri_11R = new PdfSharp.Drawing.XFont("Calibri", 11, PdfSharp.Drawing.XFontStyle.Regular, options);
-        private PdfSharp.Drawing.XFont font_Calibri_11B = new PdfSharp.Drawing.XFont("Calibri", 11, PdfSharp.Drawing.XFontStyle.Bold, options);
-        private PdfSharp.Drawing.XFont font_Calibri_11I = new PdfSharp.Drawing.XFont("Calibri", 11, PdfSharp.Drawing.XFontStyle.Italic, options);
+        private PdfSharp.Drawing.XFont font_Calibri_9R = new PdfSharp.Drawing.XFont("Calibri", 9, PdfSharp.Drawing.XFontStyleEx.Regular, options);
+        private PdfSharp.Drawing.XFont font_Calibri_9B = new PdfSharp.Drawing.XFont("Calibri", 9, PdfSharp.Drawing.XFontStyleEx.Bold, options);
+        private PdfSharp.Drawing.XFont font_Calibri_9I = new PdfSharp.Drawing.XFont("Calibri", 9, PdfSharp.Drawing.XFontStyleEx.Italic, options);
 
-        private PdfSharp.Drawing.XFont font_Calibri_12R = new PdfSharp.Drawing.XFont("Calibri", 12, PdfSharp.Drawing.XFontStyle.Regular, options);
-        private PdfSharp.Drawing.XFont font_Calibri_12B = new PdfSharp.Drawing.XFont("Calibri", 12, PdfSharp.Drawing.XFontStyle.Bold, options);
-        private PdfSharp.Drawing.XFont font_Calibri_12I = new PdfSharp.Drawing.XFont("Calibri", 12, PdfSharp.Drawing.XFontStyle.Italic, options);
+        private PdfSharp.Drawing.XFont font_Calibri_10R = new PdfSharp.Drawing.XFont("Calibri", 10, PdfSharp.Drawing.XFontStyleEx.Regular, options);
+        private PdfSharp.Drawing.XFont font_Calibri_10B = new PdfSharp.Drawing.XFont("Calibri", 10, PdfSharp.Drawing.XFontStyleEx.Bold, options);
+        private PdfSharp.Drawing.XFont font_Calibri_10I = new PdfSharp.Drawing.XFont("Calibri", 10, PdfSharp.Drawing.XFontStyleEx.Italic, options);
 
-        private PdfSharp.Drawing.XFont font_Calibri_13R = new PdfSharp.Drawing.XFont("Calibri", 13, PdfSharp.Drawing.XFontStyle.Regular, options);
-        private PdfSharp.Drawing.XFont font_Calibri_13B = new PdfSharp.Drawing.XFont("Calibri", 13, PdfSharp.Drawing.XFontStyle.Bold, options);
-        private PdfSharp.Drawing.XFont font_Calibri_13I = new PdfSharp.Drawing.XFont("Calibri", 13, PdfSharp.Drawing.XFontStyle.Italic, options);
+        private PdfSharp.Drawing.XFont font_Calibri_11R = new PdfSharp.Drawing.XFont("Calibri", 11, PdfSharp.Drawing.XFontStyleEx.Regular, options);
+        private PdfSharp.Drawing.XFont font_Calibri_11B = new PdfSharp.Drawing.XFont("Calibri", 11, PdfSharp.Drawing.XFontStyleEx.Bold, options);
+        private PdfSharp.Drawing.XFont font_Calibri_11I = new PdfSharp.Drawing.XFont("Calibri", 11, PdfSharp.Drawing.XFontStyleEx.Italic, options);
 
-        private PdfSharp.Drawing.XFont font_Calibri_14R = new PdfSharp.Drawing.XFont("Calibri", 14, PdfSharp.Drawing.XFontStyle.Regular, options);
-        private PdfSharp.Drawing.XFont font_Calibri_14B = new PdfSharp.Drawing.XFont("Calibri", 14, PdfSharp.Drawing.XFontStyle.Bold, options);
-        private PdfSharp.Drawing.XFont font_Calibri_14I = new PdfSharp.Drawing.XFont("Calibri", 14, PdfSharp.Drawing.XFontStyle.Italic, options);
+        private PdfSharp.Drawing.XFont font_Calibri_12R = new PdfSharp.Drawing.XFont("Calibri", 12, PdfSharp.Drawing.XFontStyleEx.Regular, options);
+        private PdfSharp.Drawing.XFont font_Calibri_12B = new PdfSharp.Drawing.XFont("Calibri", 12, PdfSharp.Drawing.XFontStyleEx.Bold, options);
+        private PdfSharp.Drawing.XFont font_Calibri_12I = new PdfSharp.Drawing.XFont("Calibri", 12, PdfSharp.Drawing.XFontStyleEx.Italic, options);
+
+        private PdfSharp.Drawing.XFont font_Calibri_13R = new PdfSharp.Drawing.XFont("Calibri", 13, PdfSharp.Drawing.XFontStyleEx.Regular, options);
+        private PdfSharp.Drawing.XFont font_Calibri_13B = new PdfSharp.Drawing.XFont("Calibri", 13, PdfSharp.Drawing.XFontStyleEx.Bold, options);
+        private PdfSharp.Drawing.XFont font_Calibri_13I = new PdfSharp.Drawing.XFont("Calibri", 13, PdfSharp.Drawing.XFontStyleEx.Italic, options);
+
+        private PdfSharp.Drawing.XFont font_Calibri_14R = new PdfSharp.Drawing.XFont("Calibri", 14, PdfSharp.Drawing.XFontStyleEx.Regular, options);
+        private PdfSharp.Drawing.XFont font_Calibri_14B = new PdfSharp.Drawing.XFont("Calibri", 14, PdfSharp.Drawing.XFontStyleEx.Bold, options);
+        private PdfSharp.Drawing.XFont font_Calibri_14I = new PdfSharp.Drawing.XFont("Calibri", 14, PdfSharp.Drawing.XFontStyleEx.Italic, options);
 
 
         #endregion
@@ -691,7 +691,7 @@ namespace LogBook
 
             System.Data.DataTable dt_Hit = new System.Data.DataTable();
             System.DateTime dUnixToDateTime;
-            PdfSharp.Drawing.XBrush drawbtxt = System.Drawing.Brushes.Black;
+            PdfSharp.Drawing.XBrush drawbtxt = PdfSharp.Drawing.XBrushes.Black;
             PdfSharp.Drawing.XStringFormat rotFmt = PdfSharp.Drawing.XStringFormats.Default;
             PdfSharp.Drawing.XStringFormat strformText = PdfSharp.Drawing.XStringFormats.Default;
 
@@ -1101,8 +1101,8 @@ namespace LogBook
 
                 #region Print lines
 
-                PdfSharp.Drawing.XPen penData1 = new PdfSharp.Drawing.XPen(System.Drawing.Color.LightGray, 1);
-                PdfSharp.Drawing.XPen penDepth = new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 1);
+                PdfSharp.Drawing.XPen penData1 = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.LightGray, 1);
+                PdfSharp.Drawing.XPen penDepth = new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1);
 
                 //From Left
                 //From Top

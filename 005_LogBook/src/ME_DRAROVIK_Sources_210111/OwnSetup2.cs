@@ -60,9 +60,9 @@ namespace LogBook {
 		
 		int[] fenmetiaKeys;
 		
-	    private Setup2.stMachine  fMachine;
+	    private Machine.stMachine  fMachine;
 	    
-	    private Setup2.stTool     fTool;
+	    private AttachTools.stTool     fTool;
 	    
 	    private System.ComponentModel.IContainer components;
 		

@@ -700,7 +700,7 @@ namespace LogBook
                         lcIndex = int.Parse(row["worksiteInd"].ToString());
                     }
 
-                MoreDetails2 MDF2 = new MoreDetails2(lcIndex);		//ID of the worksite is sended
+                MoreDetails MDF2 = new MoreDetails(lcIndex);		//ID of the worksite is sended
                 MDF2.ShowDialog();
                 
 			}

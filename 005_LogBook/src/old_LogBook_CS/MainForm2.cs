@@ -375,11 +375,5 @@ namespace LogBook
 				throw new Exception(ex.Message);
 			}
 		}
-		protected override void Dispose(bool disposing) {
-			if (disposing && components != null) {
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 	}
 }

@@ -19,7 +19,7 @@ namespace LogBook
     {
         #region declarations
         // Types and classes
-        private struct stTool
+        internal struct stTool
         {
             public string ID;
             public string Name;

@@ -7,11 +7,10 @@ using System.Data;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
 
-using LBRWRegistery;
+using RWRegistery;
 using SQLiteDatabase;
 using EXELanguage;
 
-using System.Data.SQLite;
 using System.Windows.Forms;
 using CommonActions;
 
@@ -35,47 +34,47 @@ namespace LogBook
             double dblTotDepthChanged = 0.0;
 
 
-            XPen penBlack = new XPen(Color.Black, 1.0);
-            XPen penBlackLineD = new XPen(Color.Black, 1.0);
+            XPen penBlack = new XPen(XColors.Black, 1.0);
+            XPen penBlackLineD = new XPen(XColors.Black, 1.0);
             penBlackLineD.DashStyle = XDashStyle.Dot;
 
-            XPen penGreenB = new XPen(Color.FromArgb(0, 191, 111), 1.0);
+            XPen penGreenB = new XPen(XColor.FromArgb(0, 191, 111), 1.0);
             penGreenB.DashStyle = XDashStyle.Dot;
 
-            XPen penDarkGreyT = new XPen(Color.DarkGray, 1.0);
-            XPen penDarkGreyT2 = new XPen(Color.FromArgb(180, 180, 180), 1.0);
+            XPen penDarkGreyT = new XPen(XColors.DarkGray, 1.0);
+            XPen penDarkGreyT2 = new XPen(XColor.FromArgb(180, 180, 180), 1.0);
 
-            XPen penLightGreyT = new XPen(Color.LightGray, 1.0);
+            XPen penLightGreyT = new XPen(XColors.LightGray, 1.0);
             penLightGreyT.DashStyle = XDashStyle.Dash;
 
-            XPen penLightGreyT2 = new XPen(Color.FromArgb(200, 200, 200), 1.0);
+            XPen penLightGreyT2 = new XPen(XColor.FromArgb(200, 200, 200), 1.0);
             penLightGreyT2.DashStyle = XDashStyle.Dash;
 
-            XPen penBlack2 = new XPen(Color.Black, 2.0);
+            XPen penBlack2 = new XPen(XColors.Black, 2.0);
 
-            XPen penGreyTH = new XPen(Color.FromArgb(37, 55, 70), 22.0);
-            XPen penRedTH = new XPen(Color.FromArgb(224, 60, 49), 22.0);
-            XPen penBlueTH = new XPen(Color.FromArgb(0, 181, 226), 22.0);
-            XPen penYellowTH = new XPen(Color.FromArgb(208, 211, 212), 22.0);
+            XPen penGreyTH = new XPen(XColor.FromArgb(37, 55, 70), 22.0);
+            XPen penRedTH = new XPen(XColor.FromArgb(224, 60, 49), 22.0);
+            XPen penBlueTH = new XPen(XColor.FromArgb(0, 181, 226), 22.0);
+            XPen penYellowTH = new XPen(XColor.FromArgb(208, 211, 212), 22.0);
 
-            XBrush brushGreenB = new XSolidBrush(Color.FromArgb(0, 191, 111));
-            XPen penGreenThick = new XPen(Color.FromArgb(0, 191, 111), 18.0);
+            XBrush brushGreenB = new XSolidBrush(XColor.FromArgb(0, 191, 111));
+            XPen penGreenThick = new XPen(XColor.FromArgb(0, 191, 111), 18.0);
 
-            XPen penYellow = new XPen(Color.FromArgb(208, 211, 212), 1.0);
-            XPen penGrey = new XPen(Color.FromArgb(37, 55, 70), 1.0);
-            XPen penBlue = new XPen(Color.FromArgb(0, 181, 226), 1.0);
-            XPen penRed = new XPen(Color.FromArgb(224, 60, 49), 1.0);
+            XPen penYellow = new XPen(XColor.FromArgb(208, 211, 212), 1.0);
+            XPen penGrey = new XPen(XColor.FromArgb(37, 55, 70), 1.0);
+            XPen penBlue = new XPen(XColor.FromArgb(0, 181, 226), 1.0);
+            XPen penRed = new XPen(XColor.FromArgb(224, 60, 49), 1.0);
 
-            XFont fontPulsT = new XFont("Calibri", 6.0, XFontStyle.Regular, options);
-            XFont font25 = new XFont("Calibri", 14, XFontStyle.Regular, options);
-            XFont font25b = new XFont("Calibri", 14, XFontStyle.Bold, options);
-            XFont font15 = new XFont("Calibri", 10, XFontStyle.Bold, options);
-            XFont font20 = new XFont("Calibri", 12, XFontStyle.Bold, options);
-            XFont font20r = new XFont("Calibri", 6, XFontStyle.Bold, options);
-            XFont font15r = new XFont("Calibri", 9, XFontStyle.Regular, options);
-            XFont font10 = new XFont("Calibri", 8, XFontStyle.Bold, options);
-            XFont font10b = new XFont("Arial", 9, XFontStyle.Bold, options);
-            XFont font10r = new XFont("Arial", 6, XFontStyle.Regular, options);
+            XFont fontPulsT = new XFont("Calibri", 6.0, XFontStyleEx.Regular, options);
+            XFont font25 = new XFont("Calibri", 14, XFontStyleEx.Regular, options);
+            XFont font25b = new XFont("Calibri", 14, XFontStyleEx.Bold, options);
+            XFont font15 = new XFont("Calibri", 10, XFontStyleEx.Bold, options);
+            XFont font20 = new XFont("Calibri", 12, XFontStyleEx.Bold, options);
+            XFont font20r = new XFont("Calibri", 6, XFontStyleEx.Bold, options);
+            XFont font15r = new XFont("Calibri", 9, XFontStyleEx.Regular, options);
+            XFont font10 = new XFont("Calibri", 8, XFontStyleEx.Bold, options);
+            XFont font10b = new XFont("Arial", 9, XFontStyleEx.Bold, options);
+            XFont font10r = new XFont("Arial", 6, XFontStyleEx.Regular, options);
 
             try
             {

@@ -18,7 +18,6 @@ namespace LogBook
         private int O_Y;
         public MainForm2.OneFinalBlowsRules onePileFBRules;
         private bool barVi;
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TextBox txtPiPileType;
         private System.Windows.Forms.Label lbPiPileDimension;
         private System.Windows.Forms.TextBox txtPiPileDimension;
@@ -132,11 +131,6 @@ namespace LogBook
             this.pnlTargetDetails.Visible = true;
             this.lstTargetDetails.Visible = false;
             this.lstNewView.Visible = true;
-        }
-
-        private static string sqlText(string value)
-        {
-            return value == null ? string.Empty : value.Replace("'", "''");
         }
 
         public void fillFinalView(int intWsInd)

@@ -72,7 +72,7 @@ namespace LogBook
 		
 		void CommonSetupToolStripMenuItemClick(object sender, EventArgs e)
 		{
-			Setup logBookSetup = new Setup();
+			Setup2 logBookSetup = new Setup2();
 			logBookSetup.ShowDialog();
 		}
 		
@@ -173,7 +173,7 @@ namespace LogBook
 		
 		void CompanyInformationToolStripMenuItemClick(object sender, EventArgs e)
 		{
-			Company logBookCompany = new Company();
+			Setup2 logBookCompany = new Setup2();
 			logBookCompany.ShowDialog();
 		}
 		
@@ -452,8 +452,8 @@ namespace LogBook
 			try {
 				if (File.Exists(MainReg.Vfile_path + strFileName)) {
 					EXEFenmetiaData.exeFenmetia FenmetiaReadFiles = new EXEFenmetiaData.exeFenmetia(this);
-					FenmetiaReadFiles.MvxDirPathAndFile = MainReg.Vfile_path + strFileName;
-					FenmetiaReadFiles.MvxInsertToDb = 1;
+					FenmetiaReadFiles.FenrirelDirPathAndFile = MainReg.Vfile_path + strFileName;
+					FenmetiaReadFiles.FenrirelInsertToDb = 1;
 					intReturn = FenmetiaReadFiles.extractSelectedFile();
 					do {
 					} while (intReturn == 0);

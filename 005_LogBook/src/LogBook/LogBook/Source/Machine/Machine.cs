@@ -46,7 +46,7 @@ namespace LogBook
 		private System.Windows.Forms.TextBox txtMachineName;
 		private System.Windows.Forms.Button btnMachineExit;
 		
-		private struct stMachine
+		internal struct stMachine
 		{
 			public string ID;
 			public string Name;

@@ -6,8 +6,6 @@ namespace LogBook
     using System.Drawing;
     using System.Windows.Forms;
     using EXELanguage;
-    using RWRegistery;
-    using CommonActions;
     using SQLiteDatabase;
 
 /// <summary>

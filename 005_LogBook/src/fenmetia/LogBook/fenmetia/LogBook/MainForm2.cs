@@ -585,7 +585,7 @@ namespace LogBook
 			
 			try {
 				intWorkInd = int.Parse(lbWorksiteInd_W.Text.ToString());
-				MoreDetails2 mrd2 = new MoreDetails2(intWorkInd, this);
+				MoreDetails mrd2 = new MoreDetails(intWorkInd, this);
 				mrd2.ShowDialog();
 			} catch(Exception ex) {
 				throw new Exception(ex.Message);

@@ -4,7 +4,7 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 
-using LBRWRegistery;
+using RWRegistery;
 using CommonActions;
 using SQLiteDatabase ;
 using EXELanguage;
