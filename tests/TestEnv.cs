@@ -108,7 +108,8 @@ namespace LogBook.Tests
             if (modal == null || modal == lastAnswered) return;
             lock (answers) answers.Dequeue();
             lastAnswered = modal;
-            step(modal);
+            // not inside the tick: a timer does not tick again while its handler runs, and the step may open a nested dialog
+            marshal.BeginInvoke(new MethodInvoker(() => step(modal)));
         }
 
         /// <summary>Calls a private member of a form or class, as its event would.</summary>

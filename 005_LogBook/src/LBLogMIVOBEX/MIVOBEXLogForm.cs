@@ -277,6 +277,7 @@ namespace LogBook
 				f.ShowDialog();
 				loadWorksiteDataTab2(this.intHelpIndex);
 				setPnlTargetDetailsLocation();
+				fillFinalBlowsDataTable(intProjectInd);
 				fillFinalView(intProjectInd);
 			}
 			catch(Exception){

@@ -192,6 +192,7 @@ namespace LogBook
 							// Refresh list
 							lstNewView.Items.Clear();
 							this.Refresh();
+							fillFinalBlowsDataTable(intWS);
 							fillFinalView(intWS);
 						}
 					}

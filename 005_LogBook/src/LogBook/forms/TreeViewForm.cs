@@ -170,8 +170,9 @@ namespace LogBook
                 int intID = 0;          // Set Main Node's id as 0
                 bool result;            // Create boolean variable
 
-                // Check is it an ID & right mouse clicked.
-                result = int.TryParse(twPuu.SelectedNode.Name, out intID);
+                // Check is it an ID & right mouse clicked. A right click does not select: take the node under the mouse.
+                TreeNode nodeAtMouse = twPuu.GetNodeAt(e.X, e.Y);
+                result = nodeAtMouse != null && int.TryParse(nodeAtMouse.Name, out intID);
                 
                 // It is an ID
 			    if(result && e.Button == MouseButtons.Right) 
@@ -185,7 +186,7 @@ namespace LogBook
 				    { 
                         new ProjectDelete(intID);
 
-                        twPuu.SelectedNode.Remove();
+                        nodeAtMouse.Remove();
 				    }
 	            }
 	        }

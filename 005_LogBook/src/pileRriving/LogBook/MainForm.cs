@@ -389,7 +389,7 @@ namespace LogBook
 
                             if (dataTable1.Rows[index]["ToolType"].ToString() == "TAD")
                             {
-                                commands.Add("UPDATE tblFinalView SET fvPileTADInd = " + dataTable1.Rows[index]["PileInd"] + ", fvPileDepthTAD = " + dataTable1.Rows[index]["sum1"] + ", fvFenmetiaIndTAD  = " + dataTable1.Rows[index]["ToolTypeInd"] + ", fvVibraOnTAD  = " + dataTable1.Rows[index]["sumVOn"] + ", fvVibraOfTAD  = " + dataTable1.Rows[index]["sumVOff"] + ", fvFenmetiaIDTAD  = '" + sqlText(dataTable1.Rows[index]["ToolName"].ToString()) + "' WHERE fvPileId = '" + sqlText(dataTable1.Rows[index]["PileID"].ToString()) + "' ;");
+                                commands.Add("UPDATE tblFinalView SET fvPileTADInd = " + dataTable1.Rows[index]["PileInd"] + ", fvPileDepthTAD = " + dataTable1.Rows[index]["sum1"] + ", fvFenmetiaIndTAD  = " + dataTable1.Rows[index]["ToolTypeInd"] + ", fvVibraOnTAD  = " + dataTable1.Rows[index]["sumVOn"] + ", fvVibraOffTAD  = " + dataTable1.Rows[index]["sumVOff"] + ", fvFenmetiaIDTAD  = '" + sqlText(dataTable1.Rows[index]["ToolName"].ToString()) + "' WHERE fvPileId = '" + sqlText(dataTable1.Rows[index]["PileID"].ToString()) + "' ;");
                             }
 
                             if (dataTable1.Rows[index]["ToolType"].ToString() == "DH")
