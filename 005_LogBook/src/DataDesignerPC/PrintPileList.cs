@@ -141,6 +141,11 @@ namespace LogBook
             set { pdfFileName = value.ToString(); }
         }
 
+        static PrintPileList()
+        {
+            CalculateAndPrint.useFailsafeFonts();
+        }
+
         public PrintPileList()
         {
 

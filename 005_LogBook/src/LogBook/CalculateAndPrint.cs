@@ -174,6 +174,25 @@ namespace LogBook
 
         #region ' constructors '
 
+        // PDFsharp 6 (Core) finds no system fonts: the failsafe font resolver is set once, before the first XFont of any report
+        private static readonly object fontResolverLock = new object();
+
+        static CalculateAndPrint()
+        {
+            useFailsafeFonts();
+        }
+
+        internal static void useFailsafeFonts()
+        {
+            lock (fontResolverLock)
+            {
+                if (PdfSharp.Fonts.GlobalFontSettings.FontResolver == null)
+                {
+                    PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
+                }
+            }
+        }
+
         public CalculateAndPrint()
         {
         }
@@ -258,9 +277,9 @@ namespace LogBook
                     {
                         outPdf.AddPage(pagex);
                     }
-                    outPdf.Save(outputFileAndPath);
                 }
             }
+            outPdf.Save(outputFileAndPath);
         }
 
         public int calculateFinalBlowsVals(int intCalcType, int[] intArray)

@@ -255,6 +255,8 @@ namespace LogBook
         #endregion
 
         #region Initialization
+        static PrintProjectData() { CalculateAndPrint.useFailsafeFonts(); }
+
         public PrintProjectData() { }
 
         public PrintProjectData(
@@ -521,6 +523,10 @@ namespace LogBook
                                         {
                                             intTypeMode = 1;
                                         }
+                                        else
+                                        {
+                                            intTypeMode = 1;    // IH, TAD: not a DH hit, not the previous hit's type
+                                        }
 
                                         dt_PileInfo.Rows.Add(strfvPileIDNum, intDoNum, intWrComNum, intTypeMode, intHitDepth, intOnOff);
                                     }
@@ -639,7 +645,7 @@ namespace LogBook
                                 textSize = drawinfg.MeasureString(strPileTest, fontTx);
                                 img.Dispose();
                                 drawinfg.Dispose();
-                                img = new System.Drawing.Bitmap((int)textSize.Width + 1, 12, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
+                                img = new System.Drawing.Bitmap((int)textSize.Width + 1, 12, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                                 drawinfg = System.Drawing.Graphics.FromImage(img);
 
                                 // High Quality formatting code.
@@ -654,12 +660,13 @@ namespace LogBook
                                 drawinfg.Save();
 
                                 img.RotateFlip(System.Drawing.RotateFlipType.Rotate90FlipNone);
-                                img.Save(sgPrintPRWR.Vreports_path + "temp" + strPileToArray[intRunCnt].ToString() + ".pmk", System.Drawing.Imaging.ImageFormat.Png);
+                                System.IO.MemoryStream imgStream = new System.IO.MemoryStream();
+                                img.Save(imgStream, System.Drawing.Imaging.ImageFormat.Png);
 
                                 drawinfg.Dispose();
                                 img.Dispose();
 
-                                PdfSharp.Drawing.XImage AddImage2 = PdfSharp.Drawing.XImage.FromFile(sgPrintPRWR.Vreports_path + "temp" + strPileToArray[intRunCnt].ToString() + ".pmk");
+                                PdfSharp.Drawing.XImage AddImage2 = PdfSharp.Drawing.XImage.FromStream(imgStream);
                                 gfx.DrawImage(AddImage2, dataPart1.D1_PilePlace_x[intRunCnt] - 1, dataPart1.D1_GroundLevel + 1);
 
                                 AddImage2.Dispose();
@@ -822,7 +829,7 @@ namespace LogBook
                 gfx.DrawString(strHeadText8, font_Calibri_9R, drawbtxt, headerPart1.H1_cordTopLeft_X + ezText2, headerPart1.H1_cordImageBottomLeft_Y + ezText, rotFmt);
 
                 ezText2 = ezText2 + 30;
-                gfx.DrawString(pileArray[0] + "-" + pileArray[19], font_Calibri_10B, drawbtxt, headerPart1.H1_cordTopLeft_X + ezText2, headerPart1.H1_cordImageBottomLeft_Y + ezText, rotFmt);
+                gfx.DrawString(pileArray[0] + "-" + System.Array.FindLast(pileArray, pileOnPage => pileOnPage != "-"), font_Calibri_10B, drawbtxt, headerPart1.H1_cordTopLeft_X + ezText2, headerPart1.H1_cordImageBottomLeft_Y + ezText, rotFmt);
                 //--------------------------------------------------
 
 

@@ -1107,7 +1107,7 @@ namespace LogBook
                                                 {
                                                     redcounter++;
                                                     redDepthSum = 0;
-                                                    for (int sd = 0; sd <= redcounter; sd++)
+                                                    for (int sd = 0; sd < redcounter; sd++)
                                                     {
                                                         redDepthSum += int.Parse(dtCurveDraw.Rows[sd]["RED_VAL"].ToString());
                                                     }

@@ -851,7 +851,7 @@ namespace LogBook
                             break;
                         case 3:
                             this.alkuX = intPageCenter;
-                            this.alkuY = (this.marginTop + (3 * 20)) + 120 + 30;
+                            this.alkuY = (this.marginTop + (2 * 20)) + 120 + 30;
                             this.loppuX = (int)intPageCenter;
                             this.loppuY = this.alkuY + 20;
                             gfx.DrawLine(penDarkGreyT2, alkuX, alkuY, loppuX, loppuY);
@@ -878,7 +878,7 @@ namespace LogBook
                             }
 
                             this.alkuX = ((int)intPageCenter / 2) + 40;
-                            this.alkuY = (this.marginTop + (3 * 20)) + 120 + 30;
+                            this.alkuY = (this.marginTop + (2 * 20)) + 120 + 30;
                             this.loppuX = ((int)intPageCenter / 2) + 40;
                             this.loppuY = this.alkuY + 20;
                             gfx.DrawLine(penDarkGreyT2, alkuX, alkuY, loppuX, loppuY);
@@ -905,7 +905,7 @@ namespace LogBook
                             }
 
                             this.alkuX = this.intPageCenter + (this.intPageCenter - this.alkuX);
-                            this.alkuY = (this.marginTop + (3 * 20)) + 120 + 30;
+                            this.alkuY = (this.marginTop + (2 * 20)) + 120 + 30;
                             this.loppuX = this.alkuX;
                             this.loppuY = this.alkuY + 20;
                             gfx.DrawLine(penDarkGreyT2, alkuX, alkuY, loppuX, loppuY);
@@ -956,7 +956,7 @@ namespace LogBook
                             break;
                         case 4:
                             this.alkuX = intPageCenter;
-                            this.alkuY = (this.marginTop + (4 * 20)) + 120 + 30;
+                            this.alkuY = (this.marginTop + (3 * 20)) + 120 + 30;
                             this.loppuX = (int)intPageCenter;
                             this.loppuY = this.alkuY + 24;
                             gfx.DrawLine(penDarkGreyT2, alkuX, alkuY, loppuX, loppuY);
@@ -983,7 +983,7 @@ namespace LogBook
                             }
 
                             this.alkuX = ((int)intPageCenter / 2) + 40;
-                            this.alkuY = (this.marginTop + (4 * 20)) + 120 + 30;
+                            this.alkuY = (this.marginTop + (3 * 20)) + 120 + 30;
                             this.loppuX = ((int)intPageCenter / 2) + 40;
                             this.loppuY = this.alkuY + 24;
                             gfx.DrawLine(penDarkGreyT2, alkuX, alkuY, loppuX, loppuY);
@@ -1010,7 +1010,7 @@ namespace LogBook
                             }
 
                             this.alkuX = this.intPageCenter + (this.intPageCenter - this.alkuX);
-                            this.alkuY = (this.marginTop + (4 * 20)) + 120 + 30;
+                            this.alkuY = (this.marginTop + (3 * 20)) + 120 + 30;
                             this.loppuX = this.alkuX;
                             this.loppuY = this.alkuY + 20;
                             gfx.DrawLine(penDarkGreyT2, alkuX, alkuY, loppuX, loppuY);
@@ -1305,7 +1305,7 @@ namespace LogBook
                     {
                         if (strDepthTime15[i] != null)
                         {
-                            if (strDepthTime15[i].Trim().Length > 0 && i < 5)
+                            if (strDepthTime15[i].Trim().Length > 0 && i < 15)
                             {
                                 time = TimeSpan.FromSeconds(double.Parse(strDepthTime15[i]));
                                 positieAika = time.ToString();
