@@ -85,6 +85,8 @@ namespace LogBook.Tests
             Exception error = null;
             T result = default(T);
             marshal.Invoke(new MethodInvoker(() => { try { result = call(); } catch (Exception e) { error = e; } }));
+            error = error ?? stepError;
+            stepError = null;
             if (error != null) throw new Exception(error.Message, error);
             return result;
         }
@@ -100,6 +102,7 @@ namespace LogBook.Tests
         public static int PendingAnswers { get { lock (answers) return answers.Count; } }
 
         static Form lastAnswered;
+        static Exception stepError;
         static void AnswerModal()
         {
             Func<Form, bool> step;
@@ -109,7 +112,11 @@ namespace LogBook.Tests
             lock (answers) answers.Dequeue();
             lastAnswered = modal;
             // not inside the tick: a timer does not tick again while its handler runs, and the step may open a nested dialog
-            marshal.BeginInvoke(new MethodInvoker(() => step(modal)));
+            marshal.BeginInvoke(new MethodInvoker(() =>
+            {
+                try { step(modal); }
+                catch (Exception e) { stepError = e; modal.DialogResult = DialogResult.Cancel; }
+            }));
         }
 
         /// <summary>Calls a private member of a form or class, as its event would.</summary>

@@ -902,6 +902,30 @@ namespace RWRegistery
 
 
 
+        #region ReadAutoDownload
+        /// <summary>
+        /// reading auto download setting
+        /// </summary>
+        public void readAutoDownload()
+        {
+            string theConfigurationFileLocation = "";
+            string vFilePath = "DOWNLOAD_AUTO";
+
+            theConfigurationFileLocation = Registry.GetValue(@"HKEY_CURRENT_USER\SOFTWARE\Fenmetia_LogBook\", vFilePath, "0").ToString();
+            if (int.Parse(theConfigurationFileLocation) < 0 || int.Parse(theConfigurationFileLocation) > 1)
+            {
+                Vdownload_auto = 0;
+            }
+            else
+            {
+                Vdownload_auto = int.Parse(theConfigurationFileLocation);
+            }
+            return;
+        }//___________ReadAutoDownload
+        #endregion
+
+
+
         #region SaveFilePathFiles
         /// <summary>
         /// Saving folder path to registry for data files

@@ -223,6 +223,7 @@ namespace LogBook {
 			Setup2Reg.readFileLanguagesFile();
 			Setup2Reg.readExtensionFile();
 			Setup2Reg.readPrintPreview();
+			Setup2Reg.readAutoDownload();
 			Setup2Reg.readDateStart();
 			Setup2Reg.readDateEnd();
 			
@@ -477,6 +478,7 @@ namespace LogBook {
 					pnlFenmetiaTools.Visible = false;
 					pnlSystemSettings.Visible = false;
 					pnlCompanyInformation.Visible = false;
+					removeAllControlsExcavatorPanel();
 					checkAndAddNoMachine();
 					fillMachineDatatable();
 					CreateAndFillMachineDataF2();
@@ -500,6 +502,7 @@ namespace LogBook {
 					pnlExcavators.Visible = false;
 					pnlSystemSettings.Visible = false;
 					pnlCompanyInformation.Visible = false;
+					removeAllControlsFenmetiaPanel();
 					checkAndAddNoTools();
 					fillToolDatatable();
 					CreateAndFillFenmetiaData2();

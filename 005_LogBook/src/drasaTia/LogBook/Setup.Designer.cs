@@ -362,7 +362,11 @@ namespace LogBook
                     Size sizePNG = new Size(210, 90);
                     logo = Image.FromFile(openFileDialog1.FileName);                  
                     logo = resizeImageR(logo, sizePNG);
-                    logo.Save(Setup2Reg.Vreports_path + "companylogo.png");
+                    // through a managed stream: Mono hands a path given to Image.Save to native code, past MONO_IOMAP
+                    using (System.IO.FileStream logoFile = new System.IO.FileStream(Setup2Reg.Vreports_path + "companylogo.png", System.IO.FileMode.Create))
+                    {
+                        logo.Save(logoFile, System.Drawing.Imaging.ImageFormat.Png);
+                    }
                 }
             }
             catch (Exception outeheheee)

@@ -307,6 +307,7 @@ namespace LogBook
 							fi.CopyTo(strTmp, true);
 						}
 					}
+					MainReg.readAutoDownload();
 					if (MainReg.Vdownload_auto == 0) {
 						MessageBox.Show(MainCommTable.Rows[60][1].ToString());
 					}
