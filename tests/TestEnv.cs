@@ -31,6 +31,7 @@ namespace LogBook.Tests
         /// <summary>New empty folders, the shipped files installed, registry pointed there, database prepared as Splash does.</summary>
         public static void Reset(int lang = 3000)
         {
+            KeepUsersSettings();
             Root = Path.Combine(Path.GetTempPath(), "logbook-test-" + Guid.NewGuid().ToString("N"));
             foreach (string d in new[] { "Files", "Archives", "Database", "Languages", "Reports", "Usb" })
                 Directory.CreateDirectory(Path.Combine(Root, d));
@@ -46,6 +47,26 @@ namespace LogBook.Tests
             Registry.SetValue(Key, "USB_PATH", "-");
             Registry.SetValue(Key, "FILE_EXTENSION", "mlb");
             Registry.SetValue(Key, "DEFAULT_LANG", lang.ToString());
+        }
+
+        static Dictionary<string, object> usersSettings;
+
+        /// <summary>The tests write the program's registry values: the user's own come back when the test run ends.</summary>
+        static void KeepUsersSettings()
+        {
+            if (usersSettings != null) return;
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Fenmetia_LogBook"))
+                usersSettings = key.GetValueNames().ToDictionary(n => n, n => key.GetValue(n));
+            EventHandler restore = (s, e) =>
+            {
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Fenmetia_LogBook"))
+                {
+                    foreach (string name in key.GetValueNames()) key.DeleteValue(name);
+                    foreach (var value in usersSettings) key.SetValue(value.Key, value.Value);
+                }
+            };
+            AppDomain.CurrentDomain.DomainUnload += restore;
+            AppDomain.CurrentDomain.ProcessExit += restore;
         }
 
         /// <summary>Folders and a database from the template, as Splash prepares them on start.</summary>
