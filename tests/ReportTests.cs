@@ -61,6 +61,14 @@ namespace LogBook.Tests
                 Assert.Contains(w, words);
             Assert.Contains("1", words);
             Assert.Contains(words, w => w.StartsWith("(00:00:"));   // time to reach the depth marks
+            // each scale stands on its own band: the energy labels beside "Energy (J)", the penetration labels beside "Penetration (mm)"
+            using (PdfDocument doc = PdfDocument.Open(Directory.GetFiles(TestEnv.Dir("Reports"), "SG_*.pdf").Single()))
+            {
+                var all = doc.GetPage(1).GetWords().ToList();
+                Func<string, double> y = text => all.First(w => w.Text == text).BoundingBox.Bottom;
+                Assert.InRange(y("750") - y("Energy"), -3, 3);
+                Assert.InRange(y("75") - y("Penetration"), -3, 3);
+            }
         }
 
         [Fact]

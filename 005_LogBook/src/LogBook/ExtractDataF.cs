@@ -14,7 +14,6 @@ namespace LogBook
 		#region form variables
 		private int intImportType = 0;		// exeFenmetia.FenrirelInsertToDb: 0 = to the project, 1 = new project
 		private int intProjectInd = -1;		// exeFenmetia.FenrirelSetWorksiteIND
-		private int intCaller = 0;
 		
 		private RWRegistery.RWRegistery ExtractReg = new RWRegistery.RWRegistery();
 		private EXELanguage.exeLanguage ExtractExeLang = new EXELanguage.exeLanguage();
@@ -31,7 +30,6 @@ namespace LogBook
 		{
 			intImportType = importType;
 			intProjectInd = projectInd;
-			intCaller = caller;
 			
 			InitializeComponent();
 			loadDataToForm();
