@@ -26,7 +26,7 @@ namespace LogBook.Tests
             return string.Join("\r\n", l) + "\r\n";
         }
 
-        /// <summary>Writes the file into the Files folder and runs Extract in ExtractDataF; returns the import's own answer steps' count left.</summary>
+        /// <summary>Writes the file into the Files folder, selects it in ExtractDataF and presses Extract; the answers go to its dialogs.</summary>
         public static void Import(int project, string name, string content, params System.Func<Form, bool>[] answers)
         {
             System.IO.File.WriteAllText(TestEnv.Dir("Files") + name, content);

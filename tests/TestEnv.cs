@@ -32,6 +32,7 @@ namespace LogBook.Tests
         public static void Reset(int lang = 3000)
         {
             KeepUsersSettings();
+            lock (answers) answers.Clear();
             Root = Path.Combine(Path.GetTempPath(), "logbook-test-" + Guid.NewGuid().ToString("N"));
             foreach (string d in new[] { "Files", "Archives", "Database", "Languages", "Reports", "Usb" })
                 Directory.CreateDirectory(Path.Combine(Root, d));
