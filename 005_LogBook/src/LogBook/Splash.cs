@@ -36,10 +36,8 @@ namespace LogBook
 		private void prepareDatabase()
 		{
 			SplashReg.checkRegister();
-			if (SplashCheckDb.DatabaseFileExist("LogBookDB.db3") == 0) {
-				SplashCheckDb.CopyEmptyDatabaseToUse("EmptyLogBookDB.db3", "LogBookDB.db3");
-			}
-			if (SplashCheckDb.DatabaseFileExist("LogBookDB.db3") == 1) {
+			if (SplashCheckDb.DatabaseFileExist("LogBookDB.db3") == 1
+			    || SplashCheckDb.CopyEmptyDatabaseToUse("EmptyLogBookDB.db3", "LogBookDB.db3") == 1) {
 				SplashCheckDb.CheckDatabaseTablesAndFileds(0, string.Empty, string.Empty);
 			}
 		}
