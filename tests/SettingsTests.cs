@@ -14,7 +14,18 @@ namespace LogBook.Tests
 
         static T WithSetup<T>(Func<Setup2, T> use)
         {
-            return TestEnv.Ui(() => { using (Setup2 s = new Setup2()) { s.Show(); return use(s); } });
+            return TestEnv.Ui(() =>
+            {
+                using (Setup2 s = new Setup2())
+                {
+                    s.Show();
+                    T result = use(s);
+                    // the user ends with Exit: the window must close
+                    TestEnv.Call(s, "LbSetupExitMouseClick", null, null);
+                    Assert.True(s.IsDisposed);
+                    return result;
+                }
+            });
         }
         static TextBox[] Boxes(Setup2 s, string name) { return TestEnv.Field<TextBox[]>(s, name); }
 

@@ -729,6 +729,8 @@ namespace LogBook
 		void Setup2FormClosing(object sender, FormClosingEventArgs e)
         {
                         	                        	
+        	// Mono validates every child on close, also the hidden empty txtToolModel: Windows only the focused one
+        	e.Cancel = false;
         	if (intWksInd > 0)
         	{
 				if (HandleToForm1.Name == "MainForm2")
