@@ -145,6 +145,7 @@ namespace LogBook.Tests
                 Assert.Equal(1, TestEnv.Field<ComboBox>(s, "cboDefaultLanguages").SelectedIndex);
                 Assert.Equal("Asetukset", s.Text);
                 Assert.StartsWith(TestEnv.Dir("Usb"), TestEnv.Field<TextBox>(s, "txtUSBStickPath").Text);
+                TestEnv.InstallDefaultFolders();
                 TestEnv.Call(s, "BtnCSetupsDefaultsClick", null, EventArgs.Empty);
                 Assert.False(TestEnv.Field<CheckBox>(s, "chkAutomaticDownload").Checked);
                 Assert.Equal("txt", TestEnv.Field<TextBox>(s, "txtFileExtension").Text);

@@ -80,6 +80,26 @@ namespace LogBook.Tests
             check.CheckDatabaseTablesAndFileds(0, "", "");
         }
 
+        /// <summary>
+        /// The default folders (CommonApplicationData/Fenmetia) that Setup2's Defaults points at, as a new install leaves
+        /// them: the install step, then the database from the template as Splash prepares it. An existing database stays.
+        /// </summary>
+        public static void InstallDefaultFolders()
+        {
+            string dir = Path.GetDirectoryName(typeof(TestEnv).Assembly.Location);
+            while (!File.Exists(Path.Combine(dir, "install.sh"))) dir = Path.GetDirectoryName(dir);
+            using (var sh = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sh", "\"" + Path.Combine(dir, "install.sh") + "\"") { UseShellExecute = false }))
+            {
+                sh.WaitForExit();
+                Assert.Equal(0, sh.ExitCode);
+            }
+            string root = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Fenmetia");
+            if (File.Exists(Path.Combine(root, "Database", "LogBookDB.db3"))) return;
+            Registry.SetValue(Key, "DATABASE_PATH", Path.Combine(root, "Database"));
+            Registry.SetValue(Key, "ARCHIVES_PATH", Path.Combine(root, "Archives"));
+            using (Splash splash = new Splash()) Call(splash, "prepareDatabase");
+        }
+
         public static DataTable Query(string sql) { return new SQLiteDB(DbFile).SqliteGetDataTable(sql); }
         public static int Count(string sql) { return int.Parse(Query(sql).Rows[0][0].ToString()); }
         public static void Exec(string sql) { new SQLiteDB(DbFile).SqliteExecuteNonQuery(sql); }
