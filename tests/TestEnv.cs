@@ -74,11 +74,11 @@ namespace LogBook.Tests
         public static void ResetWithDatabase()
         {
             Reset();
-            CheckDatabase check = new CheckDatabase();
-            check.DatabaseFileExist("LogBookDB.db3");
-            check.CopyEmptyDatabaseToUse("EmptyLogBookDB.db3", "LogBookDB.db3");
-            check.CheckDatabaseTablesAndFileds(0, "", "");
+            PrepareDatabaseAsSplash();
         }
+
+        /// <summary>The database where the registry points: Splash's own step (template copied, tables upgraded).</summary>
+        static void PrepareDatabaseAsSplash() { using (Splash splash = new Splash()) Call(splash, "prepareDatabase"); }
 
         /// <summary>
         /// The default folders (CommonApplicationData/Fenmetia) that Setup2's Defaults points at, as a new install leaves
@@ -97,7 +97,7 @@ namespace LogBook.Tests
             if (File.Exists(Path.Combine(root, "Database", "LogBookDB.db3"))) return;
             Registry.SetValue(Key, "DATABASE_PATH", Path.Combine(root, "Database"));
             Registry.SetValue(Key, "ARCHIVES_PATH", Path.Combine(root, "Archives"));
-            using (Splash splash = new Splash()) Call(splash, "prepareDatabase");
+            PrepareDatabaseAsSplash();
         }
 
         public static DataTable Query(string sql) { return new SQLiteDB(DbFile).SqliteGetDataTable(sql); }
