@@ -368,8 +368,8 @@ namespace LogBook
                     cboToolOwnedBy.DataSource = CompanyData;
                     cboToolOwnedBy.ValueMember = "companyInd";
                     cboToolOwnedBy.DisplayMember = "companyName";
+                    cboToolOwnedBy.SelectedIndex = 0;
                 }
-                cboToolOwnedBy.SelectedIndex = 0;
             }
             catch (Exception FillBox)
             {
@@ -402,6 +402,9 @@ namespace LogBook
                 {
                     System.Data.DataRow row = ToolData.Rows[selInd];
                     row.Delete();
+                    ToolData.AcceptChanges();
+                    emptyData();
+                    selInd = -1;
                     moveFirstTool();
                 }
             }
@@ -566,10 +569,9 @@ namespace LogBook
                 intData = sqlConnResult.SqliteExecuteNonQuery(strSql);
                 return intData;
             }
-            catch (System.Exception)
+            catch (System.Exception SaveToolException)
             {
-                intData = 0;
-                return intData;
+                throw new System.Exception(SaveToolException.Message);
             }
         }
         private void BtnToolSaveClick(object sender, EventArgs e)
@@ -582,6 +584,7 @@ namespace LogBook
                 doBeforeToolUpdate();
                 saveToolData(Int32.Parse(txtToolIND.Text.ToString()));
                 btnToolSave.Visible = false;
+                fillToolDatatable();
             }
             catch (System.Exception SaveException)
             {
