@@ -174,7 +174,7 @@ try
                 }
             if(intUseFinalBlows>0)
                 {
-                btnFinalBlowRules.Visible = false;
+                btnFinalBlowRules.Visible = true;
                 }
             else
                 {
