@@ -838,7 +838,7 @@ namespace LogBook
                                             {
                                                 if (dtCurveDraw.Rows.Count + 1-FinalBlowRules.intFBRBlows > 0)
                                                 {
-                                                    if (dtCurveDraw.Rows[dtCurveDraw.Rows.Count - 1]["FINAL_BLOW_PRINT"].ToString() == "1")
+                                                    if (dtCurveDraw.Rows[dtCurveDraw.Rows.Count - 1]["FINAL_BLOW_PRINT"].Equals(true))
                                                     { boolFinalHitsOK = false; }
                                                     else
                                                     {
