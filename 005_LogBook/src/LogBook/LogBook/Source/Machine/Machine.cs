@@ -438,6 +438,8 @@ namespace LogBook
                     DataRow dr = MachineData.Rows[selInd];
                     dr.Delete();
                     dr.AcceptChanges();
+                    emptyData();
+                    selInd = -1;
                     moveFirstMachine();
                 }
             }
@@ -631,10 +633,9 @@ namespace LogBook
 				intReturn = DBConn.SqliteExecuteNonQuery(strSQL);
 				return(intReturn);
 			}
-			catch (Exception)
+			catch (Exception exc)
 			{
-				intReturn = 0;
-				return(intReturn);
+				throw(new System.Exception(exc.Message));
 			}
 		}
 		
@@ -648,6 +649,7 @@ namespace LogBook
 				doBeforeMachineUpdate();
 				saveMachineData(Convert.ToInt32(txtMachineIND.Text.ToString()));
 				btnMachineSave.Visible=false;
+				fillMachineDatatable();
 			}
 			catch (Exception exc)
 			{
