@@ -198,6 +198,7 @@ namespace LogBook
 	   	                    dataTab[7] = dtTab2Details.Rows[i]["wstdData8"].ToString();
 	   	                    dataTab[8] = dtTab2Details.Rows[i]["wstdTargetInd"].ToString();
 	   	                }
+	   	                else continue;
 	   	                dataTab[4] = String.Format("{0:#,##0}", Convert.ToDecimal(dataTab[4]));
 	   	                dataTab[5] = String.Format("{0:#,##0.00}", Convert.ToDecimal(dataTab[5]));
 	   	                dataTab[6] = String.Format("{0:#,##0.00}", Convert.ToDecimal(dataTab[6]));
@@ -344,6 +345,7 @@ namespace LogBook
 	   	                        dataTab[6] = dtGetAtDetail.Rows[i]["wstdData8"].ToString();
 	   	                        dataTab[7] = dtGetAtDetail.Rows[i]["wstdTargetInd"].ToString();
 	   	                    }
+	   	                    else continue;
 
 	   	                    dataTab[4] = (double.Parse(dataTab[4]) / 10).ToString();
 	   	                    dataTab[4] = String.Format("{0:#,##0.00}", Convert.ToDecimal(dataTab[4]));
