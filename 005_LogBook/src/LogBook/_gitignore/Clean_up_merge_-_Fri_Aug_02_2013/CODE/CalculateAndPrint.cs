@@ -83,7 +83,7 @@ namespace LogBook
                             //get time considering date (dot net) SELECTs start and end "Epoch time"
                             tmp = "SELECT MIN(wstdData2) AS pileStart, MAX(wstdData2) as pileEnd FROM tblWsTargetDetails WHERE wstdTargetInd = " + target_id + ";";
                             table = connList.SqliteGetDataTable(tmp);
-                            if (table.Rows.Count > 0)
+                            if (table.Rows.Count > 0 && table.Rows[0]["pileStart"] != DBNull.Value)
                             {
                                 timeStart = Int32.Parse(table.Rows[0]["pileStart"].ToString());
                                 timeEnd = Int32.Parse(table.Rows[0]["pileEnd"].ToString());
@@ -309,7 +309,7 @@ namespace LogBook
                             //get time considering date (dot net) SELECTs start and end "Epoch time"
                             tmp = "SELECT MIN(wstdData2) AS pileStart, MAX(wstdData2) as pileEnd FROM tblWsTargetDetails WHERE wstdTargetInd = " + target_id + ";";
                             table = connList.SqliteGetDataTable(tmp);
-                            if (table.Rows.Count > 0)
+                            if (table.Rows.Count > 0 && table.Rows[0]["pileStart"] != DBNull.Value)
                             {
                                 timeStart = Int32.Parse(table.Rows[0]["pileStart"].ToString());
                                 timeEnd = Int32.Parse(table.Rows[0]["pileEnd"].ToString());
