@@ -239,7 +239,7 @@ namespace LogBook
 							intWorksiteInd = Int32.Parse(dtNewMWorksite.Rows[i]["worksiteInd"].ToString());
 							strSQL = "SELECT MIN(wsmMachineInd) as minInd FROM tblWsMachine WHERE wsmWorksiteInd = " + intWorksiteInd.ToString() + ";";
 							dtDataTable = Db.SqliteGetDataTable(strSQL);
-							if (dtDataTable.Rows.Count > 0) {
+							if (dtDataTable.Rows.Count > 0 && dtDataTable.Rows[0]["minInd"] != DBNull.Value) {
 								intMachineInd = Int32.Parse(dtDataTable.Rows[0]["minInd"].ToString());
 								strSQL = "UPDATE temp1 SET machineNo = " + intMachineInd + ", machine = (SELECT machineName FROM tblMachine WHERE machineInd = " + intMachineInd.ToString() + ") WHERE worksiteInd = " + intWorksiteInd.ToString() + ";";
 								Db.SqliteExecuteNonQuery(strSQL);
@@ -248,7 +248,7 @@ namespace LogBook
 							
 							strSQL = "SELECT MIN(wstToolInd) as minInd FROM tblWsTool WHERE wstworksiteInd = " + intWorksiteInd.ToString() + ";";
 							dtDataTable = Db.SqliteGetDataTable(strSQL);
-							if (dtDataTable.Rows.Count > 0) {
+							if (dtDataTable.Rows.Count > 0 && dtDataTable.Rows[0]["minInd"] != DBNull.Value) {
 								intToolInd = Int32.Parse(dtDataTable.Rows[0]["minInd"].ToString());
 								strSQL = "UPDATE temp1 SET toolNo = " + intToolInd + ", tool = (SELECT toolName FROM tblTool WHERE toolInd = " + intToolInd.ToString() + ") WHERE worksiteInd = " + intWorksiteInd.ToString() + ";";
 								Db.SqliteExecuteNonQuery(strSQL);
@@ -931,6 +931,7 @@ namespace LogBook
 								aStrData[7] = dtTab2Details.Rows[i]["wstdData8"].ToString();
 								aStrData[8] = dtTab2Details.Rows[i]["wstdTargetInd"].ToString();
 							}
+							else continue;
 							
 							aStrData[4] = string.Format("{0:#,##0}", Convert.ToDecimal(aStrData[4]));
 							aStrData[5] = string.Format("{0:#,##0.00}", Convert.ToDecimal(aStrData[5]));
@@ -1131,6 +1132,7 @@ namespace LogBook
 									aStrData[6] = dtSQL.Rows[i]["wstdData8"].ToString();
 									aStrData[7] = dtSQL.Rows[i]["wstdTargetInd"].ToString();
 								}
+								else continue;
 								
 								aStrData[4] = (Double.Parse(aStrData[4]) / 10.00).ToString();  // wstdData6
 								aStrData[4] = string.Format("{0:#,##0.00}", Convert.ToDecimal(aStrData[4]));
