@@ -241,6 +241,7 @@ public partial class FinalForm : Form
                 strQuery = "SELECT wstfbDataInt1 FROM tblWsTargetFinalBlows WHERE wstfbWorksiteInd = " + intWs + " AND wstfbTargetInd = " + intDH[i] + ";";
                 fcTable = finalDB.SqliteGetDataTable(strQuery);
 
+                intDataPt5 = 0;
                 if (fcTable.Rows.Count > 0) intDataPt5 = int.Parse(fcTable.Rows[0]["wstfbDataInt1"].ToString());
 
                 //Delete the old data Here
