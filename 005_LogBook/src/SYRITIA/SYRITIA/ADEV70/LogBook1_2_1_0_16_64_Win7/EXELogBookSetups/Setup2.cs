@@ -744,7 +744,7 @@ namespace LogBook
 
         void removeAllControlsFenmetiaPanel()
         {
-            foreach (Control c1 in pnlFenmetiaTools.Controls)
+            foreach (Control c1 in pnlFenmetiaTools.Controls.Find("lbFenmetiaNum", false))
             {
                 if (c1.Name == "lbFenmetiaNum")
                 {
@@ -752,7 +752,7 @@ namespace LogBook
                     c1.Dispose();
                 }
             }
-            foreach (Control c2 in pnlFenmetiaTools.Controls)
+            foreach (Control c2 in pnlFenmetiaTools.Controls.Find("lbFenmetiaID", false))
             {
                 if (c2.Name == "lbFenmetiaID")
                 {
@@ -760,7 +760,7 @@ namespace LogBook
                     c2.Dispose();
                 }
             }
-            foreach (Control c3 in pnlFenmetiaTools.Controls)
+            foreach (Control c3 in pnlFenmetiaTools.Controls.Find("txtFenmetiaID", false))
             {
                 if (c3.Name == "txtFenmetiaID")
                 {
@@ -768,7 +768,7 @@ namespace LogBook
                     c3.Dispose();
                 }
             }
-            foreach (Control c4 in pnlFenmetiaTools.Controls)
+            foreach (Control c4 in pnlFenmetiaTools.Controls.Find("lbFenmetiaModel", false))
             {
                 if (c4.Name == "lbFenmetiaModel")
                 {
@@ -777,7 +777,7 @@ namespace LogBook
                 }
                 
             }
-            foreach (Control c5 in pnlFenmetiaTools.Controls)
+            foreach (Control c5 in pnlFenmetiaTools.Controls.Find("txtFenmetiaModel", false))
             {
                 if (c5.Name == "txtFenmetiaModel")
                 {
@@ -786,7 +786,7 @@ namespace LogBook
                 }
                 
             }
-            foreach (Control c6 in pnlFenmetiaTools.Controls)
+            foreach (Control c6 in pnlFenmetiaTools.Controls.Find("lbFenmetiaSerial", false))
             {
                 if (c6.Name == "lbFenmetiaSerial")
                 {
@@ -794,7 +794,7 @@ namespace LogBook
                     c6.Dispose();
                 }
             }
-            foreach (Control c7 in pnlFenmetiaTools.Controls)
+            foreach (Control c7 in pnlFenmetiaTools.Controls.Find("txtFenmetiaSerial", false))
             {
                 if (c7.Name == "txtFenmetiaSerial")
                 {
@@ -802,7 +802,7 @@ namespace LogBook
                     c7.Dispose();
                 }
             }
-            foreach (Control c8 in pnlFenmetiaTools.Controls)
+            foreach (Control c8 in pnlFenmetiaTools.Controls.Find("lbMXMserial", false))
             {
                 if (c8.Name == "lbMXMserial")
                 {
@@ -810,7 +810,7 @@ namespace LogBook
                     c8.Dispose();
                 }
             }
-            foreach (Control c9 in pnlFenmetiaTools.Controls)
+            foreach (Control c9 in pnlFenmetiaTools.Controls.Find("chkFenmetiaDel", false))
             {
                 if (c9.Name == "chkFenmetiaDel")
                 {
@@ -835,7 +835,7 @@ namespace LogBook
 
         void removeAllControlsExcavatorPanel()
         {
-            foreach (Control c1 in pnlExcavators.Controls)
+            foreach (Control c1 in pnlExcavators.Controls.Find("lbCarrierNum", false))
             {
                 if (c1.Name == "lbCarrierNum")
                 {
@@ -843,7 +843,7 @@ namespace LogBook
                     c1.Dispose();
                 }
             }
-            foreach (Control c2 in pnlExcavators.Controls)
+            foreach (Control c2 in pnlExcavators.Controls.Find("lbCarrierID", false))
             {
                 if (c2.Name == "lbCarrierID")
                 {
@@ -851,7 +851,7 @@ namespace LogBook
                     c2.Dispose();
                 }
             }
-            foreach (Control c3 in pnlExcavators.Controls)
+            foreach (Control c3 in pnlExcavators.Controls.Find("txtCarrierID", false))
             {
                 if (c3.Name == "txtCarrierID")
                 {
@@ -859,7 +859,7 @@ namespace LogBook
                     c3.Dispose();
                 }
             }
-            foreach (Control c4 in pnlExcavators.Controls)
+            foreach (Control c4 in pnlExcavators.Controls.Find("lbCarrierBrand", false))
             {
                 if (c4.Name == "lbCarrierBrand")
                 {
@@ -867,7 +867,7 @@ namespace LogBook
                     c4.Dispose();
                 }
             }
-            foreach (Control c5 in pnlExcavators.Controls)
+            foreach (Control c5 in pnlExcavators.Controls.Find("txtCarrierBrand", false))
             {
                 if (c5.Name == "txtCarrierBrand")
                 {
@@ -875,7 +875,7 @@ namespace LogBook
                     c5.Dispose();
                 }
             }
-            foreach (Control c6 in pnlExcavators.Controls)
+            foreach (Control c6 in pnlExcavators.Controls.Find("lbCarrierModel", false))
             {
                 if (c6.Name == "lbCarrierModel")
                 {
@@ -883,7 +883,7 @@ namespace LogBook
                     c6.Dispose();
                 }
             }
-            foreach (Control c7 in pnlExcavators.Controls)
+            foreach (Control c7 in pnlExcavators.Controls.Find("txtCarrierModel", false))
             {
                 if (c7.Name == "txtCarrierModel")
                 {
@@ -891,7 +891,7 @@ namespace LogBook
                     c7.Dispose();
                 }
             }
-            foreach (Control c8 in pnlExcavators.Controls)
+            foreach (Control c8 in pnlExcavators.Controls.Find("lbEXMserial", false))
             {
                 if (c8.Name == "lbEXMserial")
                 {
@@ -899,7 +899,7 @@ namespace LogBook
                     c8.Dispose();
                 }
             }
-            foreach (Control c9 in pnlExcavators.Controls)
+            foreach (Control c9 in pnlExcavators.Controls.Find("chkCarrierDel", false))
             {
                 if (c9.Name == "chkCarrierDel")
                 {
