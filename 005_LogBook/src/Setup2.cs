@@ -635,9 +635,10 @@ namespace LogBook
 		
 		void CboMachineNamesSelectedIndexChanged(object sender, EventArgs e)
 		{
-			if ((int) cboMachineNames.SelectedValue > 0)
+			int intMachineInd;
+			if (cboMachineNames.SelectedValue != null && int.TryParse(cboMachineNames.SelectedValue.ToString(), out intMachineInd) && intMachineInd > 0)
 			{
-			    fillExcavatorInformationPanelData( (int) cboMachineNames.SelectedValue );
+			    fillExcavatorInformationPanelData( intMachineInd );
 			    // fill the datafields
 			    fillTextboxesExcavator();
 			}
