@@ -105,7 +105,7 @@ namespace LogBook
 
                     dtLimitValues = db.SqliteGetDataTable(sqlStr);
 
-                    if (dtLimitValues.Rows.Count > 0)
+                    if (dtLimitValues.Rows.Count > 0 && dtLimitValues.Rows[0]["totDep"].ToString() != string.Empty)
                     {
                         dblTotDepth = double.Parse(dtLimitValues.Rows[0]["totDep"].ToString());
                         strPileID = dtLimitValues.Rows[0]["pID"].ToString().Trim();
@@ -294,8 +294,8 @@ namespace LogBook
 
                                 gfx.DrawString(this.basicHeaders2.b2_He_Piletype + ": ", font15r, XBrushes.Black, this.intPageCenter + 3, this.alkuY, XStringFormats.TopLeft);
 
-                                textSize = gfx.MeasureString(this.basicHeaders1.b1_He_Piletype + ": ", font15r, XStringFormats.TopLeft);
-                                gfx.DrawString(this.basicHeaders1.b1_Da_Piletype, font15, XBrushes.Black, this.intPageCenter + 3 + textSize.Width + 2, this.alkuY, XStringFormats.TopLeft);
+                                textSize = gfx.MeasureString(this.basicHeaders2.b2_He_Piletype + ": ", font15r, XStringFormats.TopLeft);
+                                gfx.DrawString(this.basicHeaders2.b2_Da_Piletype, font15, XBrushes.Black, this.intPageCenter + 3 + textSize.Width + 2, this.alkuY, XStringFormats.TopLeft);
 
                                 gfx.DrawString(this.basicHeaders2.b2_He_Pile, font15r, XBrushes.Black, ((int)gfx.PdfPage.Width - this.marginRight) - 50 + 3, this.alkuY, XStringFormats.TopLeft);
                             }
@@ -1043,11 +1043,11 @@ namespace LogBook
                             }
                             else if (intTType == 2)
                             {
-                                gfx.DrawString(this.basicHeaders2.b2_valuesRed[2], font10, XBrushes.White, this.alkuX + 2, this.alkuY + 6, XStringFormats.TopLeft);
+                                gfx.DrawString(this.basicHeaders2.b2_valuesRed[3], font10, XBrushes.White, this.alkuX - 20, this.alkuY + 6, XStringFormats.TopLeft);
                             }
                             else if (intTType == 3)
                             {
-                                gfx.DrawString(this.basicHeaders3.b3_valuesRed[2], font10, XBrushes.White, this.alkuX + 2, this.alkuY + 6, XStringFormats.TopLeft);
+                                gfx.DrawString(this.basicHeaders3.b3_valuesRed[3], font10, XBrushes.White, this.alkuX - 20, this.alkuY + 6, XStringFormats.TopLeft);
                             }
                             else if (intTType == 4)
                             {
