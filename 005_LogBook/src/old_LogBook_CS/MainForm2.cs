@@ -186,6 +186,8 @@ namespace LogBook
 								ij++;
 							}
 						}
+						Array.Resize(ref intPSet, ij);
+						Array.Resize(ref strPID, ij);
 						if(intWS > 0 && intPSet.Length > 0) {
 							FinalForm mFlF = new FinalForm(intWS,intPSet,strPID);
 							mFlF.ShowDialog();
