@@ -67,13 +67,24 @@ namespace SQLiteDatabase
             try
             {
                 SQLiteWrapper.SQLiteBase db = new SQLiteWrapper.SQLiteBase(dbConnection);
-                db.ExecuteNonQuery("BEGIN");
-                for (int i = 0; i < strArrayExecute.Length; i++)
+                try
                 {
-                    db.ExecuteNonQuery(strArrayExecute[i]);
+                    db.ExecuteNonQuery("BEGIN");
+                    for (int i = 0; i < strArrayExecute.Length; i++)
+                    {
+                        db.ExecuteNonQuery(strArrayExecute[i]);
+                    }
+                    db.ExecuteNonQuery("COMMIT");
                 }
-                db.ExecuteNonQuery("COMMIT");
-                db.CloseDatabase();
+                catch
+                {
+                    try { db.ExecuteNonQuery("ROLLBACK"); } catch { }
+                    throw;
+                }
+                finally
+                {
+                    db.CloseDatabase();
+                }
             }
             catch (Exception e)
             {
