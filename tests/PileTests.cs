@@ -58,13 +58,15 @@ namespace LogBook.Tests
                 string dhInd = Row(main, "2")[14];
                 TestEnv.Answer(TestEnv.Press(DialogResult.Yes), f =>
                 {
+                    Assert.Equal("2", TestEnv.Field<Label>(f, "lbPileIdData").Text);   // pile 4 has no DH hammer
                     TestEnv.Field<TextBox>(f, "txtFHits").Text = "3";
                     TestEnv.Field<TextBox>(f, "txtFEnergy").Text = "1000";
                     TestEnv.Field<TextBox>(f, "txtFDepth").Text = "200";
                     TestEnv.Call(f, "BtnFF_SaveClick", null, EventArgs.Empty);
                     return true;
                 });
-                Menu(main, 81, "2");
+                Menu(main, 81, "2", "4");
+                Assert.Equal(0, TestEnv.Count("SELECT count(*) FROM tblWsTargetFinalBlows WHERE wstfbTargetInd = 0"));
                 Assert.Equal(Color.Green, State(main, "2"));
                 Assert.Equal(Color.DarkRed, State(main, "3"));
                 var rules = TestEnv.Field<System.Data.DataTable>(main, "Main2FinalBlows").Select("fbTargetInd = " + dhInd);
