@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LogBook.Tests
 {
-    /// <summary>Job 7: importing a data file into a project with ExtractDataF and exeFenmetia.</summary>
+    /// <summary>Importing a data file into a project with ExtractDataF and exeFenmetia.</summary>
     public class ImportTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace LogBook.Tests
 {
-    /// <summary>Jobs 8-11: the pile list of MainForm2 and its right-click menu.</summary>
+    /// <summary>The pile list of MainForm2 and its right-click menu.</summary>
     public class PileTests
     {
         static ListView Piles(MainForm2 main) { return TestEnv.Field<ListView>(main, "lstNewView"); }

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LogBook.Tests
 {
-    /// <summary>Jobs 3-6: new project, open project, project details, delete project.</summary>
+    /// <summary>New project, open project, project details, delete project.</summary>
     public class ProjectTests
     {
         static Func<Form, bool> SaveDetails(string name, string project, string customer)

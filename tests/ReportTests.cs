@@ -9,7 +9,7 @@ using Xunit;
 
 namespace LogBook.Tests
 {
-    /// <summary>Jobs 12-14: the report buttons of MainForm2 write their PDFs into the Reports folder.</summary>
+    /// <summary>The report buttons of MainForm2 write their PDFs into the Reports folder.</summary>
     public class ReportTests
     {
         /// <summary>Waits for the report that the button's task writes, and returns the words of each page.</summary>

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LogBook.Tests
 {
-    /// <summary>Jobs 15-16: Setup2's company, excavator, hammer and system pages, and the language switch.</summary>
+    /// <summary>Setup2's company, excavator, hammer and system pages, and the language switch.</summary>
     public class SettingsTests
     {
         const string Key = @"HKEY_CURRENT_USER\SOFTWARE\Fenmetia_LogBook\";

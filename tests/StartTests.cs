@@ -8,7 +8,7 @@ using Xunit;
 
 namespace LogBook.Tests
 {
-    /// <summary>Job 1: the licence stand-in refuses. Job 2: Splash prepares the database and opens StartForm.</summary>
+    /// <summary>The licence stand-in refuses; behind it Splash prepares the database and opens StartForm.</summary>
     public class StartTests
     {
         [Fact]
