@@ -3,7 +3,7 @@
 # without overwriting what is there. Needs the sqlite3 command to make the empty database template.
 # The fontconfig alias gives the forms' default font the metrics of Windows, for which they were laid out.
 set -e
-data="$(cd "$(dirname "$0")" && pwd)/005_LogBook/data"
+data="$(cd "$(dirname "$0")" && pwd)/LogBook/data"
 root=/usr/share/Fenmetia
 mkdir -p "$root/Files" "$root/Archives" "$root/Database" "$root/Languages" "$root/Reports"
 cp -n "$data/Fenmetia_LogBook_EN.xml" "$data/Fenmetia_LogBook_FI.xml" "$root/Languages/"
