@@ -251,7 +251,7 @@ namespace LogBook
                 fTool.Model = ToolData.Rows[0]["toolModel"].ToString();
                 fTool.Year = ToolData.Rows[0]["toolYear"].ToString();
                 Base = AttachTComm.fromEpoch(ToolData.Rows[0]["toolService"].ToString());
-                fTool.Service = Base.ToShortDateString().ToString();
+                fTool.Service = Base.ToShortDateString();
                 fTool.Hour1 = ToolData.Rows[0]["toolHours1"].ToString();
                 fTool.Hour2 = ToolData.Rows[0]["toolHours2"].ToString();
                 fTool.Hour3 = ToolData.Rows[0]["toolHours3"].ToString();
@@ -281,7 +281,7 @@ namespace LogBook
                 fTool.Model = ToolData.Rows[intTool]["toolModel"].ToString();
                 fTool.Year = ToolData.Rows[intTool]["toolYear"].ToString();
                 Base = AttachTComm.fromEpoch(ToolData.Rows[intTool]["toolService"].ToString());
-                fTool.Service = Base.ToShortDateString().ToString();
+                fTool.Service = Base.ToShortDateString();
                 fTool.Hour1 = ToolData.Rows[intTool]["toolHours1"].ToString();
                 fTool.Hour2 = ToolData.Rows[intTool]["toolHours2"].ToString();
                 fTool.Hour3 = ToolData.Rows[intTool]["toolHours3"].ToString();
@@ -310,7 +310,7 @@ namespace LogBook
                 fTool.Model = ToolData.Rows[currInd]["toolModel"].ToString();
                 fTool.Year = ToolData.Rows[currInd]["toolYear"].ToString();
                 Base = AttachTComm.fromEpoch(ToolData.Rows[currInd]["toolService"].ToString());
-                fTool.Service = Base.ToShortDateString().ToString();
+                fTool.Service = Base.ToShortDateString();
                 fTool.Hour1 = ToolData.Rows[currInd]["toolHours1"].ToString();
                 fTool.Hour2 = ToolData.Rows[currInd]["toolHours2"].ToString();
                 fTool.Hour3 = ToolData.Rows[currInd]["toolHours3"].ToString();
@@ -339,7 +339,7 @@ namespace LogBook
                 fTool.Model = ToolData.Rows[currInd]["toolModel"].ToString();
                 fTool.Year = ToolData.Rows[currInd]["toolYear"].ToString();
                 Base = AttachTComm.fromEpoch(ToolData.Rows[currInd]["toolService"].ToString());
-                fTool.Service = Base.ToShortDateString().ToString();
+                fTool.Service = Base.ToShortDateString();
                 fTool.Hour1 = ToolData.Rows[currInd]["toolHours1"].ToString();
                 fTool.Hour2 = ToolData.Rows[currInd]["toolHours2"].ToString();
                 fTool.Hour3 = ToolData.Rows[currInd]["toolHours3"].ToString();
@@ -421,7 +421,7 @@ namespace LogBook
                 int intInd = 0;
                 if (txtToolIND.Text.Trim().Length > 0)
                 {
-                    intInd = Int32.Parse(txtToolIND.Text.ToString());
+                    intInd = Int32.Parse(txtToolIND.Text);
                 }
                 else
                 {
@@ -582,7 +582,7 @@ namespace LogBook
             try
             {
                 doBeforeToolUpdate();
-                saveToolData(Int32.Parse(txtToolIND.Text.ToString()));
+                saveToolData(Int32.Parse(txtToolIND.Text));
                 btnToolSave.Visible = false;
                 fillToolDatatable();
             }

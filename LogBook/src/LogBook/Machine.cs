@@ -322,7 +322,7 @@ namespace LogBook
 				fMachine.Model = MachineData.Rows[0]["machineModel"].ToString();
 				fMachine.Year = MachineData.Rows[0]["machineYear"].ToString();
 				intTime = MachineComm.fromEpoch(MachineData.Rows[0]["machineService"].ToString());
-				fMachine.Service = intTime.ToShortDateString().ToString();
+				fMachine.Service = intTime.ToShortDateString();
 				fMachine.Hour1 = MachineData.Rows[0]["machineHours1"].ToString();
 				fMachine.Hour2 = MachineData.Rows[0]["machineHours2"].ToString();
 				fMachine.Hour3 = MachineData.Rows[0]["machineHours3"].ToString();
@@ -353,7 +353,7 @@ namespace LogBook
 				fMachine.Model = MachineData.Rows[intIND]["machineModel"].ToString();
 				fMachine.Year = MachineData.Rows[intIND]["machineYear"].ToString();
 				intTime = MachineComm.fromEpoch(MachineData.Rows[intIND]["machineService"].ToString());
-				fMachine.Service = intTime.ToShortDateString().ToString();
+				fMachine.Service = intTime.ToShortDateString();
 				fMachine.Hour1 = MachineData.Rows[intIND]["machineHours1"].ToString();
 				fMachine.Hour2 = MachineData.Rows[intIND]["machineHours2"].ToString();
 				fMachine.Hour3 = MachineData.Rows[intIND]["machineHours3"].ToString();
@@ -383,7 +383,7 @@ namespace LogBook
 				fMachine.Model = MachineData.Rows[intTemp]["machineModel"].ToString();
 				fMachine.Year = MachineData.Rows[intTemp]["machineYear"].ToString();
 				intTime = MachineComm.fromEpoch(MachineData.Rows[intTemp]["machineService"].ToString());
-				fMachine.Service = intTime.ToShortDateString().ToString();
+				fMachine.Service = intTime.ToShortDateString();
 				fMachine.Hour1 = MachineData.Rows[intTemp]["machineHours1"].ToString();
 				fMachine.Hour2 = MachineData.Rows[intTemp]["machineHours2"].ToString();
 				fMachine.Hour3 = MachineData.Rows[intTemp]["machineHours3"].ToString();
@@ -413,7 +413,7 @@ namespace LogBook
 				fMachine.Model = MachineData.Rows[intTemp]["machineModel"].ToString();
 				fMachine.Year = MachineData.Rows[intTemp]["machineYear"].ToString();
 				intTime = MachineComm.fromEpoch(MachineData.Rows[intTemp]["machineService"].ToString());
-				fMachine.Service = intTime.ToShortDateString().ToString();
+				fMachine.Service = intTime.ToShortDateString();
 				fMachine.Hour1 = MachineData.Rows[intTemp]["machineHours1"].ToString();
 				fMachine.Hour2 = MachineData.Rows[intTemp]["machineHours2"].ToString();
 				fMachine.Hour3 = MachineData.Rows[intTemp]["machineHours3"].ToString();
@@ -454,7 +454,7 @@ namespace LogBook
                 int intIND = 0;
                 if (txtMachineIND.Text.Trim().Length > 0)
                 {
-                    intIND = Convert.ToInt32(txtMachineIND.Text.ToString());
+                    intIND = Convert.ToInt32(txtMachineIND.Text);
                 }
                 else
                 {
@@ -647,7 +647,7 @@ namespace LogBook
 			try
 			{
 				doBeforeMachineUpdate();
-				saveMachineData(Convert.ToInt32(txtMachineIND.Text.ToString()));
+				saveMachineData(Convert.ToInt32(txtMachineIND.Text));
 				btnMachineSave.Visible=false;
 				fillMachineDatatable();
 			}

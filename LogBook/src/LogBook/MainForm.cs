@@ -269,8 +269,8 @@ namespace LogBook
 							aStrTemp[1] = dtNewMWorksite.Rows[j]["worksiteID"].ToString();
 							aStrTemp[2] = dtNewMWorksite.Rows[j]["machine"].ToString();
 							aStrTemp[3] = dtNewMWorksite.Rows[j]["tool"].ToString();
-							aStrTemp[4] = dtDateStartTmp.ToShortDateString().ToString();
-							aStrTemp[5] = dtDateEndTmp.ToShortDateString().ToString();
+							aStrTemp[4] = dtDateStartTmp.ToShortDateString();
+							aStrTemp[5] = dtDateEndTmp.ToShortDateString();
 							lstWiewMain1.Items.Add(new ListViewItem(new string[] {aStrTemp[0], aStrTemp[1], aStrTemp[2], aStrTemp[3], aStrTemp[4], aStrTemp[5]}));
 						}
 					}
@@ -524,8 +524,8 @@ namespace LogBook
 						time_start = MainComm.fromEpoch(dtWorksiteInfo.Rows[0]["worksiteStart"].ToString());
 						time_end = MainComm.fromEpoch(dtWorksiteInfo.Rows[0]["worksiteEnd"].ToString());
 						
-						txtWorksiteStart.Text = time_start.ToShortDateString().ToString();
-						txtWorksiteEnd.Text = time_end.ToShortDateString().ToString();
+						txtWorksiteStart.Text = time_start.ToShortDateString();
+						txtWorksiteEnd.Text = time_end.ToShortDateString();
 						
 						fillCboMachineTab2(wsIndex, 0);
 						CboTab2PeriodSelectedIndexChanged(cboTab2Period, new EventArgs());
@@ -922,7 +922,7 @@ namespace LogBook
 							if (dtTab2Details.Rows[i]["wstdData1"].ToString().Trim().Length > 0) {
 								dtTm = MainComm.fromEpoch(dtTab2Details.Rows[i]["wstdData2"].ToString());
 								aStrData[0] = dtTab2Details.Rows[i]["wstdData1"].ToString();
-								aStrData[1] = dtTm.ToShortDateString().ToString() + " " + dtTm.ToLongTimeString().ToString();
+								aStrData[1] = dtTm.ToShortDateString() + " " + dtTm.ToLongTimeString();
 								aStrData[2] = dtTab2Details.Rows[i]["wstdData3"].ToString();
 								aStrData[3] = dtTab2Details.Rows[i]["wstdData4"].ToString();
 								aStrData[4] = dtTab2Details.Rows[i]["wstdData5"].ToString();
@@ -971,7 +971,7 @@ namespace LogBook
 					foreach (DataRow row in dtDisplay.Rows) {
 						dtStart = MainComm.fromEpoch(row["wstmStart"].ToString());
 						dtEnd = MainComm.fromEpoch(row["wstmEnd"].ToString());
-						strTmp = dtStart.ToShortDateString().ToString() + " - " + dtEnd.ToShortDateString().ToString();
+						strTmp = dtStart.ToShortDateString() + " - " + dtEnd.ToShortDateString();
 						row["DSTR"] = strTmp.Trim();
 					}
 				}
@@ -1123,7 +1123,7 @@ namespace LogBook
 							for (int i = 0; i < dtSQL.Rows.Count; i++) {
 								if (dtSQL.Rows[i]["wstdData1"].ToString().Trim().Length > 0) {
 									dtTm = MainComm.fromEpoch(dtSQL.Rows[i]["wstdData2"].ToString());
-									aStrData[0] = dtTm.ToShortDateString().ToString() + " " + dtTm.ToLongTimeString().ToString();
+									aStrData[0] = dtTm.ToShortDateString() + " " + dtTm.ToLongTimeString();
 									aStrData[1] = dtSQL.Rows[i]["wstdData3"].ToString();
 									aStrData[2] = dtSQL.Rows[i]["wstdData4"].ToString();
 									aStrData[3] = dtSQL.Rows[i]["wstdData5"].ToString();
@@ -1346,7 +1346,7 @@ namespace LogBook
 			int intWTabInd = 0;
 			
 			try {
-				intWTabInd = Int32.Parse(lbWorksiteInd_W.Text.ToString());
+				intWTabInd = Int32.Parse(lbWorksiteInd_W.Text);
 				MoreDetails MoreD = new MoreDetails(intWTabInd, this);
 				MoreD.ShowDialog();
 			} catch (Exception ErrMoreDetailsClick) {
@@ -1360,7 +1360,7 @@ namespace LogBook
 			int intTargtInd = 0;
 			try {
 				if (e.Button == MouseButtons.Right && lsWorkDetails.SelectedItems.Count > 0) {
-					Int32.Parse(lbWorksiteInd_W.Text.ToString());
+					Int32.Parse(lbWorksiteInd_W.Text);
 					intTargtInd = Int32.Parse(lsWorkDetails.SelectedItems[0].SubItems[8].Text);
 				}
 			} catch (Exception ErrlsWrkDetailsClick) {

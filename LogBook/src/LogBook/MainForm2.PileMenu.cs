@@ -56,7 +56,7 @@ namespace LogBook
 			int intPWsInd = 0;
 
 			try {
-				intPWsInd = int.Parse(lbWorksiteInd_W.Text.ToString());
+				intPWsInd = int.Parse(lbWorksiteInd_W.Text);
 				barVi = false;
 				progAction.Visible = true;
 				timer1.Start();
@@ -176,7 +176,7 @@ namespace LogBook
 					cmsFinalViewRow.Close();
 					DialogResult res = MessageBox.Show(Main2Table.Rows[41][1].ToString(), "M-Logbook", MessageBoxButtons.YesNo);
 					if (res == DialogResult.Yes) {
-						intWS = int.Parse(lbWorksiteInd_W.Text.ToString());
+						intWS = int.Parse(lbWorksiteInd_W.Text);
 						strPID = new string[lstNewView.SelectedItems.Count];
 						intPSet = new int[lstNewView.SelectedItems.Count];
 						for (int ik = 0; ik < lstNewView.SelectedItems.Count; ik++) {
@@ -202,7 +202,7 @@ namespace LogBook
 			} else if (strTool.Text.Trim() == Main2CommTable.Rows[80][1].ToString()) { // delete pile(s) fom final view
 				if (lstNewView.SelectedItems.Count > 0) {
 					cmsFinalViewRow.Close();
-					intWS = int.Parse(lbWorksiteInd_W.Text.ToString());
+					intWS = int.Parse(lbWorksiteInd_W.Text);
 					strPID = new string[lstNewView.SelectedItems.Count];
 					for (int ik = 0; ik < lstNewView.SelectedItems.Count; ik++) {
 						strPID[ik] = lstNewView.SelectedItems[ik].SubItems[0].Text.Trim();
@@ -222,7 +222,7 @@ namespace LogBook
 				// Change pile information
 				if(lstNewView.SelectedItems.Count > 0) {
 					cmsFinalViewRow.Close();
-					intWS = int.Parse(lbWorksiteInd_W.Text.ToString());
+					intWS = int.Parse(lbWorksiteInd_W.Text);
 					strPID = new string[lstNewView.SelectedItems.Count];
 					for (int ik = 0; ik < lstNewView.SelectedItems.Count; ik++) {
 						strPID[ik] = lstNewView.SelectedItems[ik].SubItems[0].Text.Trim();
@@ -263,7 +263,7 @@ namespace LogBook
 			if (MLVi != null && hitTestInfo.SubItem != null) { // HIT
 				if (MLVi.SubItems[11].BackColor == Color.Red || MLVi.SubItems[11].BackColor == Color.DarkRed || MLVi.SubItems[11].BackColor == Color.Green) {
 					// Test criterion values...........
-					intIndex = int.Parse(lbWorksiteInd_W.Text.ToString());
+					intIndex = int.Parse(lbWorksiteInd_W.Text);
 					strPID = MLVi.SubItems[0].Text.Trim();
 					if (O_X != e.X && O_Y != e.Y) {
 						strSql = "SELECT IFNULL(fvPileSetCriHits,0) as cri1, IFNULL(fvPileSetCriEnergy,0) as cri2, IFNULL(fvPileSetCriDepth,0) as cri3 FROM tblFinalView WHERE fvWorksiteInd = " + intIndex + " AND fvPileId = '" + escapeSqlText(strPID.Trim()) + "';";
@@ -330,7 +330,7 @@ namespace LogBook
 			DataTable dt = new DataTable();
 			SQLiteDB MyDB = new SQLiteDB(MainReg.Vdatabase_path + "LogBookDB.db3");;
 			try {
-				intWS_Ind = int.Parse(lbWorksiteInd_W.Text.ToString());
+				intWS_Ind = int.Parse(lbWorksiteInd_W.Text);
 				iTime = MainComm.getEpochNow();
 				
 				// replace decimal separator......

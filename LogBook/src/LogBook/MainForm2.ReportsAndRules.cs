@@ -300,7 +300,7 @@ namespace LogBook
 		{
 			int intPWsInd = 0;
 			try{
-				intPWsInd = int.Parse(lbWorksiteInd_W.Text.ToString());
+				intPWsInd = int.Parse(lbWorksiteInd_W.Text);
 				Form f = new MoreDetails(intPWsInd, this);
 				f.ShowDialog();
 
@@ -605,7 +605,7 @@ namespace LogBook
 			try{
 				if(e.Button == MouseButtons.Right){
 					if(this.lsWorkDetails.SelectedItems.Count>0){
-						intPWsInd = int.Parse(lbWorksiteInd_W.Text.ToString());
+						intPWsInd = int.Parse(lbWorksiteInd_W.Text);
 						intDetailsInd = int.Parse(this.lsWorkDetails.SelectedItems[0].SubItems[8].Text);
 						if(intDetailsInd > 0){
 							Form f1 = new MoreDetailsTarget(intPWsInd, intDetailsInd, this);
@@ -633,7 +633,7 @@ namespace LogBook
 			try{
 				if(e.Button == MouseButtons.Right){
 					if(this.lsWorkDetails.SelectedItems.Count>0){
-						intPWsInd = int.Parse(lbWorksiteInd_W.Text.ToString());
+						intPWsInd = int.Parse(lbWorksiteInd_W.Text);
 						intDetailsInd = int.Parse(this.lsWorkDetails.SelectedItems[0].SubItems[8].Text);
 						if(intDetailsInd > 0){
 							//check current model first
@@ -716,7 +716,7 @@ namespace LogBook
 			int intPWsInd = 0;
 			
 			try{
-				intPWsInd = int.Parse(lbWorksiteInd_W.Text.ToString());
+				intPWsInd = int.Parse(lbWorksiteInd_W.Text);
 				barVi = false;
 				progAction.Visible = true;
 				timer1.Start();

@@ -189,7 +189,7 @@ namespace LogBook
 	   	                	// Date and time
 	   	                    prtTime = MainComm.fromEpoch(dtTab2Details.Rows[i]["wstdData2"].ToString());
 	   	                    dataTab[0] = dtTab2Details.Rows[i]["wstdData1"].ToString();
-	   	                    dataTab[1] = prtTime.ToShortDateString().ToString() + " " + prtTime.ToLongTimeString().ToString();
+	   	                    dataTab[1] = prtTime.ToShortDateString() + " " + prtTime.ToLongTimeString();
 	   	                    dataTab[2] = dtTab2Details.Rows[i]["wstdData3"].ToString();
 	   	                    dataTab[3] = dtTab2Details.Rows[i]["wstdData4"].ToString();
 	   	                    dataTab[4] = dtTab2Details.Rows[i]["wstdData5"].ToString();
@@ -336,7 +336,7 @@ namespace LogBook
 	   	                for (int i = 0; i < dtGetAtDetail.Rows.Count; i++) {
 	   	                    if (dtGetAtDetail.Rows[i]["wstdData1"].ToString().Trim().Length > 0) {
 	   	                        prtTime = MainComm.fromEpoch(dtGetAtDetail.Rows[i]["wstdData2"].ToString());
-	   	                        dataTab[0] = prtTime.ToShortDateString().ToString() + " " + prtTime.ToLongTimeString().ToString();
+	   	                        dataTab[0] = prtTime.ToShortDateString() + " " + prtTime.ToLongTimeString();
 	   	                        dataTab[1] = dtGetAtDetail.Rows[i]["wstdData3"].ToString();
 	   	                        dataTab[2] = dtGetAtDetail.Rows[i]["wstdData4"].ToString();
 	   	                        dataTab[3] = dtGetAtDetail.Rows[i]["wstdData5"].ToString();

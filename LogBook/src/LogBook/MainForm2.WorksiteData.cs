@@ -240,8 +240,8 @@ namespace LogBook
 						lbClient.Text = tblReturn.Rows[0]["worksiteCustomer"].ToString().Trim();
 						tmpStart = MainComm.fromEpoch(tblReturn.Rows[0]["worksiteStart"].ToString());
 						tmpEnd = MainComm.fromEpoch(tblReturn.Rows[0]["worksiteEnd"].ToString());
-						lbWorksiteStart2.Text = tmpStart.ToShortDateString().ToString();
-						lbWorkSiteEnd2.Text = tmpEnd.ToShortDateString().ToString();
+						lbWorksiteStart2.Text = tmpStart.ToShortDateString();
+						lbWorkSiteEnd2.Text = tmpEnd.ToShortDateString();
 						
 						fillDataviewTab3(wsIndex);						
 					}
@@ -584,7 +584,7 @@ namespace LogBook
 			int intWorkInd = 0;
 			
 			try {
-				intWorkInd = int.Parse(lbWorksiteInd_W.Text.ToString());
+				intWorkInd = int.Parse(lbWorksiteInd_W.Text);
 				MoreDetails mrd2 = new MoreDetails(intWorkInd, this);
 				mrd2.ShowDialog();
 			} catch(Exception ex) {
@@ -729,7 +729,7 @@ namespace LogBook
 					foreach (DataRow rW in tblReturn.Rows) {
 						tmpStart = MainComm.fromEpoch(rW["wstmStart"].ToString());
 						tmpEnd = MainComm.fromEpoch(rW["wstmEnd"].ToString());
-						strDate = tmpStart.ToShortDateString().ToString() + " - " + tmpEnd.ToShortDateString().ToString();
+						strDate = tmpStart.ToShortDateString() + " - " + tmpEnd.ToShortDateString();
 						rW["DSTR"] = strDate.Trim();
 					}
 					

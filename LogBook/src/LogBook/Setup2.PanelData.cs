@@ -245,7 +245,7 @@ namespace LogBook
 					fTool.Model = row["toolModel"].ToString();
 					fTool.Year = row["toolYear"].ToString();
 					mDt = Setup2Comm.fromEpoch(row["toolService"].ToString());
-					fTool.Service = mDt.ToShortDateString().ToString();
+					fTool.Service = mDt.ToShortDateString();
 					fTool.Hour1 = row["toolHours1"].ToString();
 					fTool.Hour2 = row["toolHours2"].ToString();
 					fTool.Hour3 = row["toolHours3"].ToString();
@@ -269,7 +269,7 @@ namespace LogBook
 					fMachine.Model = row["machineModel"].ToString();
 					fMachine.Year = row["machineYear"].ToString();
 					mDt = Setup2Comm.fromEpoch(row["machineService"].ToString());
-					fMachine.Service = mDt.ToShortDateString().ToString();
+					fMachine.Service = mDt.ToShortDateString();
 					fMachine.Hour1 = row["machineHours1"].ToString();
 					fMachine.Hour2 = row["machineHours2"].ToString();
 					fMachine.Hour3 = row["machineHours3"].ToString();
@@ -429,21 +429,21 @@ namespace LogBook
 				SQLiteDatabase.SQLiteDB sqLiteDB = new SQLiteDatabase.SQLiteDB(Setup2Reg.Vdatabase_path + "LogBookDB.db3");
 				// COMPANY FORM
 				if (intPnlIndex == 1) {
-					strCommand = "UPDATE tblCompany SET companyID='" + sqlText(txtCompanyID.Text.ToString().Trim()) + "', " +
-						" companyName = '" + sqlText(txtCompanyName.Text.ToString().Trim()) + "', " +
-							" companyComID = '" + sqlText(txtCompanyComID.Text.ToString().Trim()) + "', " +
-							" companyAdd1 = '" + sqlText(txtCompanyAdd1.Text.ToString().Trim()) + "', " +
-							" companyAdd2 = '" + sqlText(txtCompanyAdd2.Text.ToString().Trim()) + "', " +
-							" companyLocality = '" + sqlText(txtCompanyLocality.Text.ToString().Trim()) + "', " +
-							" companyZip = '" + sqlText(txtCompanyZIP.Text.ToString().Trim()) + "', " +
-							" companyCountry = '" + sqlText(txtCompanyCountry.Text.ToString().Trim()) + "', " +
-							" companyPhone = '" + sqlText(txtCompanyPhone.Text.ToString().Trim()) + "', " +
-							" companyFax = '" + sqlText(txtCompanyFax.Text.ToString().Trim()) + "', " +
-							" companyEmail = '" + sqlText(txtCompanyEmail.Text.ToString().Trim()) + "', " +
-							" companyWWW = '" + sqlText(txtCompanyWWW.Text.ToString().Trim()) + "', " +
-							" companyContact = '" + sqlText(txtCompanyContact.Text.ToString().Trim()) + "', " +
+					strCommand = "UPDATE tblCompany SET companyID='" + sqlText(txtCompanyID.Text.Trim()) + "', " +
+						" companyName = '" + sqlText(txtCompanyName.Text.Trim()) + "', " +
+							" companyComID = '" + sqlText(txtCompanyComID.Text.Trim()) + "', " +
+							" companyAdd1 = '" + sqlText(txtCompanyAdd1.Text.Trim()) + "', " +
+							" companyAdd2 = '" + sqlText(txtCompanyAdd2.Text.Trim()) + "', " +
+							" companyLocality = '" + sqlText(txtCompanyLocality.Text.Trim()) + "', " +
+							" companyZip = '" + sqlText(txtCompanyZIP.Text.Trim()) + "', " +
+							" companyCountry = '" + sqlText(txtCompanyCountry.Text.Trim()) + "', " +
+							" companyPhone = '" + sqlText(txtCompanyPhone.Text.Trim()) + "', " +
+							" companyFax = '" + sqlText(txtCompanyFax.Text.Trim()) + "', " +
+							" companyEmail = '" + sqlText(txtCompanyEmail.Text.Trim()) + "', " +
+							" companyWWW = '" + sqlText(txtCompanyWWW.Text.Trim()) + "', " +
+							" companyContact = '" + sqlText(txtCompanyContact.Text.Trim()) + "', " +
 							" companyTimeStamp = " + intTimeStamp + " " +
-							" WHERE companyIND = " + int.Parse(txtCompanyDBID.Text.ToString()) + ";";
+							" WHERE companyIND = " + int.Parse(txtCompanyDBID.Text) + ";";
 				}
 				sqLiteDB.SqliteExecuteNonQuery(strCommand);
 			} catch (Exception ex) {

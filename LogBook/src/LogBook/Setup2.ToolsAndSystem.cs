@@ -400,7 +400,7 @@ namespace LogBook
                 //file extension
                 if(txtFileExtension.Text.Trim().Length >0 & txtFileExtension.Text.Trim().Length <5)
                 {
-                    Setup2Reg.Vfile_extension = txtFileExtension.Text.ToString().Trim();
+                    Setup2Reg.Vfile_extension = txtFileExtension.Text.Trim();
                     Setup2Reg.saveFileExtension(Setup2Reg.Vfile_extension);
                 }
 
