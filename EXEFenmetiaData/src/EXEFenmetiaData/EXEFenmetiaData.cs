@@ -2076,10 +2076,10 @@ namespace EXEFenmetiaData
             int intDef = exeFenmetiaReg.Vdefault_lang;
             switch (intDef)
             {
-                case 1000:
+                case (int)CommonActions.CommonActions.enuLang.FIN:
                     exeFenmetiaExeLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
                     break;
-                case 3000:
+                case (int)CommonActions.CommonActions.enuLang.ENG:
                     exeFenmetiaExeLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
                     break;
                 default:

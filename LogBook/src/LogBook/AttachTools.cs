@@ -106,8 +106,8 @@ namespace LogBook
             }
             switch (AttachTReg.Vdefault_lang)
             {
-                case 1000: AttachTExeLang.xmlFileName = @"Fenmetia_LogBook_FI.xml"; break;
-                case 3000: AttachTExeLang.xmlFileName = @"Fenmetia_LogBook_EN.xml"; break;
+                case (int)CommonActions.CommonActions.enuLang.FIN: AttachTExeLang.xmlFileName = @"Fenmetia_LogBook_FI.xml"; break;
+                case (int)CommonActions.CommonActions.enuLang.ENG: AttachTExeLang.xmlFileName = @"Fenmetia_LogBook_EN.xml"; break;
                 default: AttachTExeLang.xmlFileName = @"Fenmetia_LogBook_EN.xml"; break;
             }
             AttachTTable = AttachTExeLang.getTextGroup("FrmAttachmentTools");

@@ -86,7 +86,7 @@ namespace LogBook
 				ExtractExeLang.xmlFilePath = ExtractExeLang.xmlFilePath.Trim() + "\\";
 			}
 			switch (ExtractReg.Vdefault_lang) {
-				case 1000:
+				case (int)CommonActions.CommonActions.enuLang.FIN:
 					ExtractExeLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
 					break;
 				default :

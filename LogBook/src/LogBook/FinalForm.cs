@@ -110,11 +110,11 @@ public partial class FinalForm : Form
         //Select language file
         switch (FinalReg.Vdefault_lang)
         {
-            case 1000:
+            case (int)CommonActions.CommonActions.enuLang.FIN:
                 FinalExeLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
                 break;
 
-            case 3000:
+            case (int)CommonActions.CommonActions.enuLang.ENG:
                 FinalExeLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
                 break;
 

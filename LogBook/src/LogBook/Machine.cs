@@ -113,11 +113,11 @@ namespace LogBook
 			intDefault = MachineReg.Vdefault_lang;
 			switch(intDefault)
 			{
-		    	case 1000:
+		    	case (int)CommonActions.CommonActions.enuLang.FIN:
                 	MachineExeLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
                 	break;
             	
-				case 3000:
+				case (int)CommonActions.CommonActions.enuLang.ENG:
                 	MachineExeLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
                 	break;
             	

@@ -118,10 +118,10 @@ namespace LogBook
 				MainExeLang.xmlFilePath = MainExeLang.xmlFilePath.Trim() + "\\";
 			}
 			switch (MainReg.Vdefault_lang) {
-				case (1000):
+				case (int)CommonActions.CommonActions.enuLang.FIN:
 					MainExeLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
 					break;
-				case (3000):
+				case (int)CommonActions.CommonActions.enuLang.ENG:
 					MainExeLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
 					break;
 				default:

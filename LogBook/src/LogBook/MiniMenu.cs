@@ -51,10 +51,10 @@ namespace LogBook
 
             switch (MMReg.Vdefault_lang)
             {
-                case 1000:
+                case (int)CommonActions.CommonActions.enuLang.FIN:
                     MMExeLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
                     break;
-                case 3000:
+                case (int)CommonActions.CommonActions.enuLang.ENG:
                     MMExeLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
                     break;
 

@@ -90,10 +90,10 @@ namespace LogBook
 			}				
 			//setup language
 			switch (MoreDetailsReg.Vdefault_lang) {
-				case 1000:
+				case (int)CommonActions.CommonActions.enuLang.FIN:
 					MoreDetailsExeLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
 					break;
-				case 3000:
+				case (int)CommonActions.CommonActions.enuLang.ENG:
 					MoreDetailsExeLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
 					break;
 			default :

@@ -53,10 +53,10 @@ MoreDetails2ExeLang.xmlFilePath = MoreDetails2Reg.Vlangfile_path;
 if (MoreDetails2Comm.checkRight(MoreDetails2ExeLang.xmlFilePath.Trim(), 1) != @"\") MoreDetails2ExeLang.xmlFilePath = MoreDetails2ExeLang.xmlFilePath.Trim() + @"\";
 switch (MoreDetails2Reg.Vdefault_lang)
     {
-    case 1000: // FI
+    case (int)CommonActions.enuLang.FIN: // FI
         MoreDetails2ExeLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
     break;
-    case 3000: // EN
+    case (int)CommonActions.enuLang.ENG: // EN
         MoreDetails2ExeLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
     break;
     default: //EN

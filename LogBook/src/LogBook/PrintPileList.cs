@@ -204,9 +204,9 @@ namespace LogBook
 
             switch (plPrintWR.Vdefault_lang)
             {
-                case 1000: plPrintPLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
+                case (int)CommonActions.CommonActions.enuLang.FIN: plPrintPLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
                     break;
-                case 3000: plPrintPLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
+                case (int)CommonActions.CommonActions.enuLang.ENG: plPrintPLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
                     break;
                 default: plPrintPLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
                     break;

@@ -1261,8 +1261,8 @@ namespace LogBook
             if (sgPCommonAct.checkRight(sgPrintPLang.xmlFilePath.Trim(), 1) != "\\") { sgPrintPLang.xmlFilePath = sgPrintPLang.xmlFilePath.Trim() + "\\"; }
             switch (sgPrintPRWR.Vdefault_lang)
             {
-                case 1000: sgPrintPLang.xmlFileName = "Fenmetia_LogBook_FI.xml"; break;
-                case 3000: sgPrintPLang.xmlFileName = "Fenmetia_LogBook_EN.xml"; break;
+                case (int)CommonActions.CommonActions.enuLang.FIN: sgPrintPLang.xmlFileName = "Fenmetia_LogBook_FI.xml"; break;
+                case (int)CommonActions.CommonActions.enuLang.ENG: sgPrintPLang.xmlFileName = "Fenmetia_LogBook_EN.xml"; break;
                 default: sgPrintPLang.xmlFileName = "Fenmetia_LogBook_EN.xml"; break;
             }
 

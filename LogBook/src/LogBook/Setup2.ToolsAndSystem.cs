@@ -212,7 +212,7 @@ namespace LogBook
                 Setup2Reg.saveFileExtension(strPath2);
                 
                 //Language
-                Setup2Reg.saveDefaultLang(3000);
+                Setup2Reg.saveDefaultLang((int)CommonActions.CommonActions.enuLang.ENG);
                 
                 //print preview
                 Setup2Reg.savePrintPreview(0);
@@ -390,11 +390,11 @@ namespace LogBook
                 //Language
                 if(cboDefaultLanguages.SelectedIndex == 0)
                 {
-                    Setup2Reg.saveDefaultLang(3000);
+                    Setup2Reg.saveDefaultLang((int)CommonActions.CommonActions.enuLang.ENG);
                 }
                 else if(cboDefaultLanguages.SelectedIndex == 1)
                 {
-                    Setup2Reg.saveDefaultLang(1000);
+                    Setup2Reg.saveDefaultLang((int)CommonActions.CommonActions.enuLang.FIN);
                 }
 
                 //file extension

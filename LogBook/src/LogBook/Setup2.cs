@@ -233,10 +233,10 @@ namespace LogBook {
 			}
 		    
 			switch(Setup2Reg.Vdefault_lang) {
-		    	case 1000:
+		    	case (int)CommonActions.CommonActions.enuLang.FIN:
 		    		Setup2ExeLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
 		    		break;
-		    	case 3000:
+		    	case (int)CommonActions.CommonActions.enuLang.ENG:
 		    		Setup2ExeLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
 		    		break;
 		    	default:
@@ -360,13 +360,13 @@ namespace LogBook {
 				cboDefaultLanguages.Items.Clear();
 				if(cboDefaultLanguages.Items.IndexOf(Setup2CommTable.Rows[48][1].ToString())<0) {
 					cboDefaultLanguages.Items.Add(Setup2CommTable.Rows[48][1].ToString());
-					if(Setup2Reg.Vdefault_lang==3000) {
+					if(Setup2Reg.Vdefault_lang==(int)CommonActions.CommonActions.enuLang.ENG) {
 						cboDefaultLanguages.SelectedIndex=0;
 					}
 				}
 				if(cboDefaultLanguages.Items.IndexOf(Setup2CommTable.Rows[46][1].ToString())<0) {
 					cboDefaultLanguages.Items.Add(Setup2CommTable.Rows[46][1].ToString());
-					if(Setup2Reg.Vdefault_lang==1000) {
+					if(Setup2Reg.Vdefault_lang==(int)CommonActions.CommonActions.enuLang.FIN) {
 						cboDefaultLanguages.SelectedIndex=1;
 					}
 				}

@@ -549,10 +549,10 @@ namespace LogBook
 			}
 			switch (StartReg.Vdefault_lang)
 			{
-				case 1000:
+				case (int)CommonActions.CommonActions.enuLang.FIN:
 					StartExeLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
 					break;
-				case 3000:
+				case (int)CommonActions.CommonActions.enuLang.ENG:
 					StartExeLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
 					break;
 				default:

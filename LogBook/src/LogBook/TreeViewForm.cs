@@ -60,10 +60,10 @@ namespace LogBook
 	
 		    switch (TWReg.Vdefault_lang)
 		    {
-		    case 1000:
+		    case (int)CommonActions.CommonActions.enuLang.FIN:
 			    TWExeLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
 			    break;
-		    case 3000:
+		    case (int)CommonActions.CommonActions.enuLang.ENG:
 			    TWExeLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
 			    break;
 		    default:

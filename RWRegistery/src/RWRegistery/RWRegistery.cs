@@ -859,7 +859,7 @@ namespace RWRegistery
 
             if (theConfigurationFileLocation == "0")
             {
-                Vdefault_lang = 1000;
+                Vdefault_lang = (int)CommonActions.CommonActions.enuLang.FIN;
             }
             else
             {
@@ -869,7 +869,7 @@ namespace RWRegistery
                 }
                 else
                 {
-                    Vdefault_lang = 3000;
+                    Vdefault_lang = (int)CommonActions.CommonActions.enuLang.ENG;
                 }
             }
             return;
@@ -1454,7 +1454,7 @@ namespace RWRegistery
             }
             else
             {
-                Vdefault_lang = 3000;
+                Vdefault_lang = (int)CommonActions.CommonActions.enuLang.ENG;
             }
             try
             {
@@ -1540,7 +1540,7 @@ namespace RWRegistery
         {
             try
             {
-                Vdefault_lang = 3000;
+                Vdefault_lang = (int)CommonActions.CommonActions.enuLang.ENG;
                 Vprint_preview = 0;
                 Vdownload_auto = 0;
                 Vusb_path = "-";
