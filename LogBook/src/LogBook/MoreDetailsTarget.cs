@@ -13,13 +13,13 @@ using System.Windows.Forms;
 public partial class MoreDetailsTarget : Form
 {
 #region --------------- variable definitions ---------------
-RWRegistery MoreDetails2Reg = new RWRegistery();
-exeLanguage MoreDetails2ExeLang = new exeLanguage();
-CommonActions MoreDetails2Comm = new CommonActions();
+RWRegistery MoreDetailsTargetReg = new RWRegistery();
+exeLanguage MoreDetailsTargetExeLang = new exeLanguage();
+CommonActions MoreDetailsTargetComm = new CommonActions();
 
-DataTable MoreDetails2Table = new DataTable();
-DataTable MoreDetails2CommTable = new DataTable();
-DataTable MoreDetails2Data = new DataTable();
+DataTable MoreDetailsTargetTable = new DataTable();
+DataTable MoreDetailsTargetCommTable = new DataTable();
+DataTable MoreDetailsTargetData = new DataTable();
 DataRow[] dataRow = new DataRow[0];
 
 string strQues1_1 = string.Empty;
@@ -44,55 +44,55 @@ loadDataToForm();
 private void loadDataToForm()
 {
 DataTable tblTool = new DataTable();
-MoreDetails2Reg.checkRegister();
-MoreDetails2Reg.readFileDatabaseFile();
-MoreDetails2Reg.readFileLanguagesFile();
-MoreDetails2Reg.readDefaulLang();
+MoreDetailsTargetReg.checkRegister();
+MoreDetailsTargetReg.readFileDatabaseFile();
+MoreDetailsTargetReg.readFileLanguagesFile();
+MoreDetailsTargetReg.readDefaulLang();
 
-MoreDetails2ExeLang.xmlFilePath = MoreDetails2Reg.Vlangfile_path;
-if (MoreDetails2Comm.checkRight(MoreDetails2ExeLang.xmlFilePath.Trim(), 1) != @"\") MoreDetails2ExeLang.xmlFilePath = MoreDetails2ExeLang.xmlFilePath.Trim() + @"\";
-switch (MoreDetails2Reg.Vdefault_lang)
+MoreDetailsTargetExeLang.xmlFilePath = MoreDetailsTargetReg.Vlangfile_path;
+if (MoreDetailsTargetComm.checkRight(MoreDetailsTargetExeLang.xmlFilePath.Trim(), 1) != @"\") MoreDetailsTargetExeLang.xmlFilePath = MoreDetailsTargetExeLang.xmlFilePath.Trim() + @"\";
+switch (MoreDetailsTargetReg.Vdefault_lang)
     {
     case (int)CommonActions.enuLang.FIN: // FI
-        MoreDetails2ExeLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
+        MoreDetailsTargetExeLang.xmlFileName = "Fenmetia_LogBook_FI.xml";
     break;
     case (int)CommonActions.enuLang.ENG: // EN
-        MoreDetails2ExeLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
+        MoreDetailsTargetExeLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
     break;
     default: //EN
-        MoreDetails2ExeLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
+        MoreDetailsTargetExeLang.xmlFileName = "Fenmetia_LogBook_EN.xml";
     break;
     }
 
-MoreDetails2Table = MoreDetails2ExeLang.getTextGroup("FrmMoreDetailsTarget");
-MoreDetails2CommTable = MoreDetails2ExeLang.getTextGroup("Common");
+MoreDetailsTargetTable = MoreDetailsTargetExeLang.getTextGroup("FrmMoreDetailsTarget");
+MoreDetailsTargetCommTable = MoreDetailsTargetExeLang.getTextGroup("Common");
 
 try
     {
-        this.Text = MoreDetails2Table.Rows[0][1].ToString();
-        btnMoreDetailsTargetExit.Text = MoreDetails2CommTable.Rows[11][1].ToString();
-        btnFinalBlowExit.Text = MoreDetails2CommTable.Rows[11][1].ToString();
-        btnMoreDetailTargetDelete.Text = MoreDetails2CommTable.Rows[32][1].ToString();
-        btnMoreDetailTargetSave.Text = MoreDetails2CommTable.Rows[41][1].ToString();
-        btnFinalBlowSave.Text = MoreDetails2CommTable.Rows[41][1].ToString();
-        btnFinalBlowRules.Text = MoreDetails2Table.Rows[12][1].ToString();
-        lbBlows.Text = MoreDetails2Table.Rows[13][1].ToString();
-        lbEnergy.Text = MoreDetails2Table.Rows[14][1].ToString();
-        lbDepth.Text = MoreDetails2Table.Rows[15][1].ToString();
-        lbMD2project.Text = MoreDetails2Table.Rows[1][1].ToString();
-        lbMD2WorksiteID.Text = MoreDetails2Table.Rows[2][1].ToString();
-        lbMD2WorksiteName.Text = MoreDetails2Table.Rows[3][1].ToString();
-        lbMD2DateAndTime.Text = MoreDetails2Table.Rows[4][1].ToString();
-        lbMD2TargetCode.Text = MoreDetails2Table.Rows[5][1].ToString();
-        lbMD2TargetType.Text = MoreDetails2Table.Rows[6][1].ToString();
-        lbMD2OperatorName.Text = MoreDetails2Table.Rows[7][1].ToString();
-        lbMD2SavaToAllTargets.Text = MoreDetails2Table.Rows[8][1].ToString();
+        this.Text = MoreDetailsTargetTable.Rows[0][1].ToString();
+        btnMoreDetailsTargetExit.Text = MoreDetailsTargetCommTable.Rows[11][1].ToString();
+        btnFinalBlowExit.Text = MoreDetailsTargetCommTable.Rows[11][1].ToString();
+        btnMoreDetailTargetDelete.Text = MoreDetailsTargetCommTable.Rows[32][1].ToString();
+        btnMoreDetailTargetSave.Text = MoreDetailsTargetCommTable.Rows[41][1].ToString();
+        btnFinalBlowSave.Text = MoreDetailsTargetCommTable.Rows[41][1].ToString();
+        btnFinalBlowRules.Text = MoreDetailsTargetTable.Rows[12][1].ToString();
+        lbBlows.Text = MoreDetailsTargetTable.Rows[13][1].ToString();
+        lbEnergy.Text = MoreDetailsTargetTable.Rows[14][1].ToString();
+        lbDepth.Text = MoreDetailsTargetTable.Rows[15][1].ToString();
+        lbMD2project.Text = MoreDetailsTargetTable.Rows[1][1].ToString();
+        lbMD2WorksiteID.Text = MoreDetailsTargetTable.Rows[2][1].ToString();
+        lbMD2WorksiteName.Text = MoreDetailsTargetTable.Rows[3][1].ToString();
+        lbMD2DateAndTime.Text = MoreDetailsTargetTable.Rows[4][1].ToString();
+        lbMD2TargetCode.Text = MoreDetailsTargetTable.Rows[5][1].ToString();
+        lbMD2TargetType.Text = MoreDetailsTargetTable.Rows[6][1].ToString();
+        lbMD2OperatorName.Text = MoreDetailsTargetTable.Rows[7][1].ToString();
+        lbMD2SavaToAllTargets.Text = MoreDetailsTargetTable.Rows[8][1].ToString();
         chkMD2SaveToAllTargets.Checked = false;
 
         //Messages.
-        strQues1_2 = MoreDetails2Table.Rows[9][1].ToString();
-        strQues1_1 = MoreDetails2Table.Rows[10][1].ToString();
-        lbMD2TargetNotes.Text = MoreDetails2Table.Rows[11][1].ToString();
+        strQues1_2 = MoreDetailsTargetTable.Rows[9][1].ToString();
+        strQues1_1 = MoreDetailsTargetTable.Rows[10][1].ToString();
+        lbMD2TargetNotes.Text = MoreDetailsTargetTable.Rows[11][1].ToString();
     }
 catch(Exception ex)
     {
@@ -103,13 +103,13 @@ try
     {
     string strSql = string.Empty;
     DateTime tmpDate = new DateTime(1970, 1, 1, 0, 0, 0);
-    SQLiteDatabase.SQLiteDB sqlCmd = new SQLiteDatabase.SQLiteDB(MoreDetails2Reg.Vdatabase_path + "LogBookDB.db3");
+    SQLiteDatabase.SQLiteDB sqlCmd = new SQLiteDatabase.SQLiteDB(MoreDetailsTargetReg.Vdatabase_path + "LogBookDB.db3");
 
     strSql = "Select * FROM tblWorksite WHERE worksiteInd = " + intWorksiteID;
-    MoreDetails2Data = sqlCmd.SqliteGetDataTable(strSql);
-    if(MoreDetails2Data.Rows.Count >0)
+    MoreDetailsTargetData = sqlCmd.SqliteGetDataTable(strSql);
+    if(MoreDetailsTargetData.Rows.Count >0)
         {
-        dataRow = MoreDetails2Data.Select();
+        dataRow = MoreDetailsTargetData.Select();
         foreach(DataRow dr in dataRow)
             {
             if(dr["worksiteProject"] == DBNull.Value || dr["worksiteProject"].ToString().Trim().Length<1) txtMD2project.Text = "---";
@@ -127,13 +127,13 @@ try
         }
 
     strSql = "SELECT * FROM tblWsWorkTarget WHERE wswtTableInd = " + intTargetID+";";
-    MoreDetails2Data = sqlCmd.SqliteGetDataTable(strSql);
-    if(MoreDetails2Data.Rows.Count >0)
+    MoreDetailsTargetData = sqlCmd.SqliteGetDataTable(strSql);
+    if(MoreDetailsTargetData.Rows.Count >0)
         {
-        dataRow = MoreDetails2Data.Select();
+        dataRow = MoreDetailsTargetData.Select();
         foreach(DataRow dr in dataRow)
             {
-            tmpDate = MoreDetails2Comm.fromEpoch(dr["wswtStart"].ToString());
+            tmpDate = MoreDetailsTargetComm.fromEpoch(dr["wswtStart"].ToString());
             txtMD2DateAndTime.Text = tmpDate.ToShortDateString();
 
             if(dr["wswtID"] == DBNull.Value || dr["wswtID"].ToString().Trim().Length<1) txtMD2TargetCode.Text = "---";
@@ -224,7 +224,7 @@ int intWSTool = -1;
 int intWsMachine = -1;
 int intWSInd = -1;
 DataTable tblDelTargets = new DataTable();
-SQLiteDatabase.SQLiteDB sqlCmnd = new SQLiteDatabase.SQLiteDB(MoreDetails2Reg.Vdatabase_path + "LogBookDB.db3");
+SQLiteDatabase.SQLiteDB sqlCmnd = new SQLiteDatabase.SQLiteDB(MoreDetailsTargetReg.Vdatabase_path + "LogBookDB.db3");
 
 try
     {
@@ -335,7 +335,7 @@ string strNotes = string.Empty;
 try
     {
     this.Cursor = Cursors.WaitCursor;
-    MoreDetails2Comm.getEpochNow();
+    MoreDetailsTargetComm.getEpochNow();
 	strID = txtMD2TargetCode.Text.Trim().Replace("'", "''");
 	strtType = txtMD2TargetType.Text.Trim().Replace("'", "''");
 	strOpName = txtMD2OperatorName.Text.Trim().Replace("'", "''");
@@ -348,7 +348,7 @@ try
 	else
 		sql = "UPDATE tblWsWorkTarget SET " + "wswtID = '" + strID + "', wswtOperatorName = '" + strOpName + "', wswtPileType = '" + strtType + "', " + "wswtPileNotes = '" + strNotes + "' WHERE wswtTableInd = " + intTIND + ";";
 
-	SQLiteDatabase.SQLiteDB sqlCmd = new SQLiteDatabase.SQLiteDB(MoreDetails2Reg.Vdatabase_path + "LogBookDB.db3");
+	SQLiteDatabase.SQLiteDB sqlCmd = new SQLiteDatabase.SQLiteDB(MoreDetailsTargetReg.Vdatabase_path + "LogBookDB.db3");
 	sqlCmd.SqliteExecuteNonQuery(sql);
 
 	refreshMainTab2Data();
