@@ -11,7 +11,7 @@ namespace LogBook.Tests
         public const int T0 = 1700000000;
 
         /// <summary>Header and one tool section: type 1 SG, 2 IH, 3 TAD, 4 DH; piles: id -> (penetration, energy) per blow.</summary>
-        public static string File(string site, string machine, int type, string tool, string rule, params (int pile, int[] mm, int energy)[] piles)
+        public static string File(string site, string machine, int type, string tool, string rule, params (object pile, int[] mm, int energy)[] piles)
         {
             List<string> l = new List<string> { "900:" + T0, "901:V2.1", "902:3", "100:" + site, "102:" + T0, "200:" + machine, "201:" + type, "202:" + tool };
             if (rule != null) l.Add("210:" + rule);

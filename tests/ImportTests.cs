@@ -15,7 +15,7 @@ namespace LogBook.Tests
             DataFiles.KnownTools();
             int ws = DataFiles.NewProject("Quay");
             File.WriteAllText(TestEnv.Dir("Files") + "dh.mlb", DataFiles.File("S9", "EXC-1", 4, "DH-1", "3;20;1000",
-                (11, new[] { 100, 5, 5, 5 }, 1000), (12, new[] { 50, 50, 50 }, 1000)));
+                ("P-11", new[] { 100, 5, 5, 5 }, 1000), (12, new[] { 50, 50, 50 }, 1000)));
             string[] rows = TestEnv.Ui(() =>
             {
                 using (MainForm2 main = new MainForm2(ws))
@@ -32,7 +32,7 @@ namespace LogBook.Tests
                     return TestEnv.Field<ListView>(main, "lstNewView").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
                 }
             });
-            Assert.Equal(new[] { "11", "12" }, rows);
+            Assert.Equal(new[] { "P-11", "12" }, rows);
             Assert.Equal(2, TestEnv.Count("SELECT count(*) FROM tblWsWorkTarget WHERE wswtWorksiteInd = " + ws));
             Assert.Equal(7, TestEnv.Count("SELECT count(*) FROM tblWsTargetDetails WHERE wstdWorksiteInd = " + ws));
             Assert.Equal(2, TestEnv.Count("SELECT count(*) FROM tblWsTargetFinalBlows WHERE wstfbWorksiteInd = " + ws + " AND wstfbBlows = 3 AND wstfbDepth = 20 AND wstfbEnergy = 1000 AND wstfbDataInt1 = 3"));

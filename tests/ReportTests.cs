@@ -107,7 +107,7 @@ namespace LogBook.Tests
             TestEnv.ResetWithDatabase();
             DataFiles.KnownTools();
             int ws = DataFiles.NewProject("Dock");
-            var piles = Enumerable.Range(1, 22).Select(p => (p, new[] { 300, 200 }, 900)).ToArray();
+            var piles = Enumerable.Range(1, 22).Select(p => ((object)p, new[] { 300, 200 }, 900)).ToArray();
             DataFiles.Import(ws, "many.mlb", DataFiles.File("S1", "EXC-1", 1, "SG-1", null, piles), TestEnv.Press(DialogResult.OK));
             DataFiles.Import(ws, "ih.mlb", DataFiles.File("S1", "EXC-1", 2, "IH-1", null, (22, new[] { 100 }, 900)), TestEnv.Press(DialogResult.OK));
             Press(ws, "BtnProjectReportClick");

@@ -2464,7 +2464,7 @@ namespace EXEFenmetiaData
                 FenrirelWorkItemDetailData_310.Columns.Add("widWpInd_310", typeof(int));
                 FenrirelWorkItemDetailData_310.Columns.Add("widWiInd_310", typeof(int));
                 FenrirelWorkItemDetailData_310.Columns.Add("widCount_310", typeof(int));
-                FenrirelWorkItemDetailData_310.Columns.Add("widData1_310", typeof(int));
+                FenrirelWorkItemDetailData_310.Columns.Add("widData1_310", typeof(string));
                 FenrirelWorkItemDetailData_310.Columns.Add("widData2_310", typeof(int));
                 FenrirelWorkItemDetailData_310.Columns.Add("widData3_310", typeof(int));
                 FenrirelWorkItemDetailData_310.Columns.Add("widData4_310", typeof(int));
@@ -2481,7 +2481,7 @@ namespace EXEFenmetiaData
                 FenrirelWorkItemDetailData_320.Columns.Add("widWpInd_320", typeof(int));
                 FenrirelWorkItemDetailData_320.Columns.Add("widWiInd_320", typeof(int));
                 FenrirelWorkItemDetailData_320.Columns.Add("widCount_320", typeof(int));
-                FenrirelWorkItemDetailData_320.Columns.Add("widData1_320", typeof(int));
+                FenrirelWorkItemDetailData_320.Columns.Add("widData1_320", typeof(string));
                 FenrirelWorkItemDetailData_320.Columns.Add("widData2_320", typeof(int));
                 FenrirelWorkItemDetailData_320.Columns.Add("widData3_320", typeof(int));
                 FenrirelWorkItemDetailData_320.Columns.Add("widData4_320", typeof(int));
@@ -2497,7 +2497,7 @@ namespace EXEFenmetiaData
                 FenrirelWorkItemDetailData_330.Columns.Add("widWpInd_330", typeof(int));
                 FenrirelWorkItemDetailData_330.Columns.Add("widWiInd_330", typeof(int));
                 FenrirelWorkItemDetailData_330.Columns.Add("widCount_330", typeof(int));
-                FenrirelWorkItemDetailData_330.Columns.Add("widData1_330", typeof(int));
+                FenrirelWorkItemDetailData_330.Columns.Add("widData1_330", typeof(string));
                 FenrirelWorkItemDetailData_330.Columns.Add("widData2_330", typeof(int));
                 FenrirelWorkItemDetailData_330.Columns.Add("widData3_330", typeof(int));
                 FenrirelWorkItemDetailData_330.Columns.Add("widData4_330", typeof(int));
@@ -2512,7 +2512,7 @@ namespace EXEFenmetiaData
                 FenrirelWorkItemDetailData_340.Columns.Add("widWpInd_340", typeof(int));
                 FenrirelWorkItemDetailData_340.Columns.Add("widWiInd_340", typeof(int));
                 FenrirelWorkItemDetailData_340.Columns.Add("widCount_340", typeof(int));
-                FenrirelWorkItemDetailData_340.Columns.Add("widData1_340", typeof(int));
+                FenrirelWorkItemDetailData_340.Columns.Add("widData1_340", typeof(string));
                 FenrirelWorkItemDetailData_340.Columns.Add("widData2_340", typeof(int));
                 FenrirelWorkItemDetailData_340.Columns.Add("widData3_340", typeof(int));
                 FenrirelWorkItemDetailData_340.Columns.Add("widData4_340", typeof(int));
