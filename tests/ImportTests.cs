@@ -39,6 +39,7 @@ namespace LogBook.Tests
             Assert.Equal(1, TestEnv.Count("SELECT count(*) FROM tblWsTool WHERE wstWorksiteInd = " + ws));
             Assert.Equal(1, TestEnv.Count("SELECT count(*) FROM tblWorksite"));
             Assert.Equal(DataFiles.T0 + 70, TestEnv.Count("SELECT worksiteEnd FROM tblWorksite WHERE worksiteInd = " + ws));
+            Assert.Equal(DataFiles.T0 + 70, TestEnv.Count("SELECT wswtEnd FROM tblWsWorkTarget WHERE wswtID = '12'"));
             Assert.False(File.Exists(TestEnv.Dir("Files") + "dh.mlb"));
             Assert.True(File.Exists(TestEnv.Dir("Archives") + "dh.mlb"));
         }

@@ -1833,11 +1833,11 @@ namespace EXEFenmetiaData
                                      this.sw.Restart();
                                  }
                                  intAffRows = ddb1.SqliteExecuteTransaction(strInsertSQl);
-                                 strSQL = "UPDATE tblWsWorkTarget SET wswtEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wswtTableInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][4].ToString()) + ";";
+                                 strSQL = "UPDATE tblWsWorkTarget SET wswtEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wswtTableInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][5].ToString()) + ";";
                                  ddb1.SqliteExecuteNonQuery(strSQL);
                                  strSQL = "UPDATE tblWorksite SET worksiteEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE worksiteInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][1].ToString()) + " AND worksiteEnd < " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + ";";
                                  ddb1.SqliteExecuteNonQuery(strSQL);
-                                 strSQL = "UPDATE tblWsTime SET wstmStart = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wstmWorksiteInd = " + int.Parse(dtSource.Rows[0][1].ToString()) + " AND (wstmStart > " + int.Parse(dtSource.Rows[0][8].ToString()) + " OR wstmStart < 1400000000);";
+                                 strSQL = "UPDATE tblWsTime SET wstmStart = " + int.Parse(dtSource.Rows[0][8].ToString()) + " WHERE wstmWorksiteInd = " + int.Parse(dtSource.Rows[0][1].ToString()) + " AND (wstmStart > " + int.Parse(dtSource.Rows[0][8].ToString()) + " OR wstmStart < 1400000000);";
                                  ddb1.SqliteExecuteNonQuery(strSQL);
                                  strSQL = "UPDATE tblWsTime SET wstmEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wstmWorksiteInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][1].ToString()) + " AND wstmEnd < " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + ";";
                                  ddb1.SqliteExecuteNonQuery(strSQL);
@@ -1855,11 +1855,11 @@ namespace EXEFenmetiaData
                                      strInsertSQl[i] = "INSERT INTO tblWsTargetDetails (wstdWorksiteInd,wstdMachineInd,wstdToolInd,wstdTimeInd,wstdTargetInd,wstdDetailsNro,wstdData1,wstdData2,wstdData3,wstdData4,wstdData5,wstdData6,wstdData7,wstdData9,wstdTimeStamp) VALUES(" + int.Parse(dtSource.Rows[i][1].ToString()) + "," + int.Parse(dtSource.Rows[i][2].ToString()) + "," + int.Parse(dtSource.Rows[i][3].ToString()) + "," + int.Parse(dtSource.Rows[i][4].ToString()) + "," + int.Parse(dtSource.Rows[i][5].ToString()) + "," + int.Parse(dtSource.Rows[i][6].ToString()) + ",'" + sqlText(dtSource.Rows[i][7].ToString()) + "'," + int.Parse(dtSource.Rows[i][8].ToString()) + "," + int.Parse(dtSource.Rows[i][9].ToString()) + "," + int.Parse(dtSource.Rows[i][10].ToString()) + "," + int.Parse(dtSource.Rows[i][11].ToString()) + "," + int.Parse(dtSource.Rows[i][12].ToString()) + "," + int.Parse(dtSource.Rows[i][13].ToString()) + "," + int.Parse(dtSource.Rows[i][14].ToString()) + "," + intEpochTmp + ");";
                                  }
                                  intAffRows = ddb1.SqliteExecuteTransaction(strInsertSQl);
-                                 strSQL = "UPDATE tblWsWorkTarget SET wswtEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wswtTableInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][4].ToString()) + ";";
+                                 strSQL = "UPDATE tblWsWorkTarget SET wswtEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wswtTableInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][5].ToString()) + ";";
                                  ddb1.SqliteExecuteNonQuery(strSQL);
                                  strSQL = "UPDATE tblWorksite SET worksiteEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE worksiteInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][1].ToString()) + " AND worksiteEnd < " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + ";";
                                  ddb1.SqliteExecuteNonQuery(strSQL);
-                                 strSQL = "UPDATE tblWsTime SET wstmStart = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wstmWorksiteInd = " + int.Parse(dtSource.Rows[0][1].ToString()) + " AND (wstmStart > " + int.Parse(dtSource.Rows[0][8].ToString()) + " OR wstmStart < 1400000000);";
+                                 strSQL = "UPDATE tblWsTime SET wstmStart = " + int.Parse(dtSource.Rows[0][8].ToString()) + " WHERE wstmWorksiteInd = " + int.Parse(dtSource.Rows[0][1].ToString()) + " AND (wstmStart > " + int.Parse(dtSource.Rows[0][8].ToString()) + " OR wstmStart < 1400000000);";
                                  ddb1.SqliteExecuteNonQuery(strSQL);
                                  strSQL = "UPDATE tblWsTime SET wstmEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wstmWorksiteInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][1].ToString()) + " AND wstmEnd < " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + ";";
                                  ddb1.SqliteExecuteNonQuery(strSQL);
@@ -1873,11 +1873,11 @@ namespace EXEFenmetiaData
                                      strInsertSQl[i] = "INSERT INTO tblWsTargetDetails (wstdWorksiteInd,wstdMachineInd,wstdToolInd,wstdTimeInd,wstdTargetInd,wstdDetailsNro,wstdData1,wstdData2,wstdData3,wstdData4,wstdData5,wstdData6,wstdData7,wstdTimeStamp) VALUES(" + int.Parse(dtSource.Rows[i][1].ToString()) + "," + int.Parse(dtSource.Rows[i][2].ToString()) + "," + int.Parse(dtSource.Rows[i][3].ToString()) + "," + int.Parse(dtSource.Rows[i][4].ToString()) + "," + int.Parse(dtSource.Rows[i][5].ToString()) + "," + int.Parse(dtSource.Rows[i][6].ToString()) + ",'" + sqlText(dtSource.Rows[i][7].ToString()) + "'," + int.Parse(dtSource.Rows[i][8].ToString()) + "," + int.Parse(dtSource.Rows[i][9].ToString()) + "," + int.Parse(dtSource.Rows[i][10].ToString()) + "," + int.Parse(dtSource.Rows[i][11].ToString()) + "," + int.Parse(dtSource.Rows[i][12].ToString()) + "," + int.Parse(dtSource.Rows[i][13].ToString()) + "," + intEpochTmp + ");";
                                  }
                                  intAffRows = ddb1.SqliteExecuteTransaction(strInsertSQl);
-                                 strSQL = "UPDATE tblWsWorkTarget SET wswtEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wswtTableInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][4].ToString()) + ";";
+                                 strSQL = "UPDATE tblWsWorkTarget SET wswtEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wswtTableInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][5].ToString()) + ";";
                                  ddb1.SqliteExecuteNonQuery(strSQL);
                                  strSQL = "UPDATE tblWorksite SET worksiteEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE worksiteInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][1].ToString()) + " AND worksiteEnd < " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + ";";
                                  ddb1.SqliteExecuteNonQuery(strSQL);
-                                 strSQL = "UPDATE tblWsTime SET wstmStart = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wstmWorksiteInd = " + int.Parse(dtSource.Rows[0][1].ToString()) + " AND (wstmStart > " + int.Parse(dtSource.Rows[0][8].ToString()) + " OR wstmStart < 1400000000);";
+                                 strSQL = "UPDATE tblWsTime SET wstmStart = " + int.Parse(dtSource.Rows[0][8].ToString()) + " WHERE wstmWorksiteInd = " + int.Parse(dtSource.Rows[0][1].ToString()) + " AND (wstmStart > " + int.Parse(dtSource.Rows[0][8].ToString()) + " OR wstmStart < 1400000000);";
                                  ddb1.SqliteExecuteNonQuery(strSQL);
                                  strSQL = "UPDATE tblWsTime SET wstmEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wstmWorksiteInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][1].ToString()) + " AND wstmEnd < " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + ";";
                                  ddb1.SqliteExecuteNonQuery(strSQL);
@@ -1905,11 +1905,11 @@ namespace EXEFenmetiaData
                                     this.sw.Restart();
                                 }
                                 intAffRows = ddb1.SqliteExecuteTransaction(strInsertSQl);
-                                strSQL = "UPDATE tblWsWorkTarget SET wswtEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wswtTableInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][4].ToString()) + ";";
+                                strSQL = "UPDATE tblWsWorkTarget SET wswtEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wswtTableInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][5].ToString()) + ";";
                                 ddb1.SqliteExecuteNonQuery(strSQL);
                                 strSQL = "UPDATE tblWorksite SET worksiteEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE worksiteInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][1].ToString()) + " AND worksiteEnd < " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + ";";
                                 ddb1.SqliteExecuteNonQuery(strSQL);
-                                strSQL = "UPDATE tblWsTime SET wstmStart = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wstmWorksiteInd = " + int.Parse(dtSource.Rows[0][1].ToString()) + " AND (wstmStart > " + int.Parse(dtSource.Rows[0][8].ToString()) + " OR wstmStart < 1400000000);";
+                                strSQL = "UPDATE tblWsTime SET wstmStart = " + int.Parse(dtSource.Rows[0][8].ToString()) + " WHERE wstmWorksiteInd = " + int.Parse(dtSource.Rows[0][1].ToString()) + " AND (wstmStart > " + int.Parse(dtSource.Rows[0][8].ToString()) + " OR wstmStart < 1400000000);";
                                 ddb1.SqliteExecuteNonQuery(strSQL);
                                 strSQL = "UPDATE tblWsTime SET wstmEnd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + " WHERE wstmWorksiteInd = " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][1].ToString()) + " AND wstmEnd < " + int.Parse(dtSource.Rows[dtSource.Rows.Count - 1][8].ToString()) + ";";
                                 ddb1.SqliteExecuteNonQuery(strSQL);
