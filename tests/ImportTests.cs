@@ -57,6 +57,23 @@ namespace LogBook.Tests
             Assert.Equal(1, TestEnv.Count("SELECT count(*) FROM tblWsTargetDetails WHERE wstdData1 = '2' AND wstdData9 = 1 AND wstdData8 IS NULL AND wstdData4 = 30"));
             Assert.Equal(2, Directory.GetFiles(TestEnv.Dir("Archives"), "*a.mlb").Length);
             Assert.Empty(Directory.GetFiles(TestEnv.Dir("Files")));
+
+            // sum mode (30) appends the blows of a second IH file to the pile that is already there
+            File.WriteAllText(TestEnv.Dir("Files") + "c.mlb", DataFiles.File("S1", "EXC-1", 2, "IH-1", null, (2, new[] { 50, 60 }, 900)));
+            int result = TestEnv.Ui(() =>
+            {
+                using (Form owner = new Form())
+                {
+                    EXEFenmetiaData.exeFenmetia sum = new EXEFenmetiaData.exeFenmetia(owner);
+                    sum.FenrirelDirPathAndFile = TestEnv.Dir("Files") + "c.mlb";
+                    sum.FenrirelSetWorksiteIND = ws;
+                    sum.FenrirelPileDataHandling = 30;
+                    sum.createKeyInformationDatatables();
+                    return sum.extractSelectedFile();
+                }
+            });
+            Assert.Equal(1, result);
+            Assert.Equal(5, TestEnv.Count("SELECT count(*) FROM tblWsTargetDetails WHERE wstdData1 = '2'"));
         }
 
         [Fact]

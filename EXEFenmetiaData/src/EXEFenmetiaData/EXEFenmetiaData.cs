@@ -970,7 +970,7 @@ namespace EXEFenmetiaData
                     }
                     if (FenrirelWorkItemDetailData_320.Rows.Count > 0)
                     {
-                        insertDatatableDataToDatabase(FenrirelWorkItemDetailData_320, 1);
+                        insertDatatableDataToDatabase(FenrirelWorkItemDetailData_320, 2);
                     }
                 }
             }
@@ -1021,7 +1021,7 @@ namespace EXEFenmetiaData
                     }
                     if (FenrirelWorkItemDetailData_330.Rows.Count > 0)
                     {
-                        insertDatatableDataToDatabase(FenrirelWorkItemDetailData_330, 1);
+                        insertDatatableDataToDatabase(FenrirelWorkItemDetailData_330, 3);
                     }
                 }
             }
@@ -1931,7 +1931,7 @@ namespace EXEFenmetiaData
             }
             catch (Exception Ex)
             {
-                return intRowsA;
+                throw new Exception(Ex.Message);
             }
         }
 
